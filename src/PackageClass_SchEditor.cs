@@ -1,0 +1,7 @@
+using WbcsFile;
+using CommonLib;
+using ScheduleEditor.CommClass;
+
+namespace ScheduleEditor
+{
+}
