@@ -7,16 +7,14 @@ using WbcsFile.Sequence.Schedule;
 using WbcsFile.Sequence.Technique;
 using WbcsFile.Sequence.Technique.COR;
 using CommonLib;
-using WbcsFile.Report;
 
-using ScheduleEditor.TechForm.Charge;
 
 using C1.Win.C1FlexGrid;
 using ScheduleEditor.Properties;
 
 namespace ScheduleEditor.TechForm.Corrosion
 {
-    public partial class FormPDNTest : ScheduleEditor.TechForm.FormScheduleBase {
+    public partial class FormPDNTest : ScheduleEditor.FormScheduleBase {
 
         private bool _batCyclerMode;
 

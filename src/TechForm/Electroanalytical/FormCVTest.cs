@@ -2,7 +2,6 @@ namespace ScheduleEditor.TechForm.Electroanalytical
 {
     using CommClass;
     using CommonLib;
-    using CommonLib.SubForm;
     using ScheduleEditor;
     using ScheduleEditor.Properties;
     using System;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AlbelioFile.Sequence;
-using AlbelioFile.Sequence.Schedule;
-using AlbelioFile.Sequence.Technique;
-using AlbelioFile.Sequence.Technique.EAS;
+using WbcsFile.Sequence;
+using WbcsFile.Sequence.Schedule;
+using WbcsFile.Sequence.Technique;
+using WbcsFile.Sequence.Technique.EAS;
 using CommonLib;
 using ScheduleEditor.CommClass;
 using ScheduleEditor.Properties;

@@ -5,12 +5,11 @@ using System.Windows.Forms;
 using System.Linq;
 
 using CommonLib;
-using AlbelioFile.Sequence;
-using AlbelioFile.Sequence.Technique;
-using AlbelioFile.Sequence.Technique.BAT;
-using AlbelioFile.Sequence.Schedule;
+using WbcsFile.Sequence;
+using WbcsFile.Sequence.Technique;
+using WbcsFile.Sequence.Technique.BAT;
+using WbcsFile.Sequence.Schedule;
 using ScheduleEditor.CommClass;
-using ScheduleEditor.Local.Subform;
 
 namespace ScheduleEditor.TechForm.Energy
 {

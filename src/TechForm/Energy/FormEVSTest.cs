@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonLib;
 using ScheduleEditor.CommClass;
-using ScheduleEditor.FormIOput;
-using ScheduleEditor.Manager;
 using ScheduleEditor.Properties;
 using WbcsFile.Sequence;
 using WbcsFile.Sequence.Schedule;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonLib;
-using CommonLib.Report;
-using CommonLib.SYNC;
 using WbcsFile.Sequence;
 using WbcsFile.Sequence.Schedule;
 using WbcsFile.Sequence.Technique.BAT;

@@ -7,7 +7,6 @@ using WbcsFile.Sequence.Technique.BAT;
 using ScheduleEditor.CommClass;
 using WbcsFile.Sequence.Schedule;
 using CommonLib;
-using CommonLib.SubForm;
 
 namespace ScheduleEditor.TechForm.Energy
 {

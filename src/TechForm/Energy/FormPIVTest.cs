@@ -7,7 +7,6 @@ using WbcsFile.Sequence.Technique;
 using WbcsFile.Sequence.Schedule;
 using CommonLib;
 using ScheduleEditor.CommClass;
-using ScheduleEditor.SubData;
 using ScheduleEditor.Properties;
 
 namespace ScheduleEditor.TechForm.Energy
