@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ScheduleEditor.CommClass;
-using WbcsFile;
+using Sequence = WbcsFile.Sequence;
 using WbcsFile.Sequence;
 using WbcsFile.Sequence.Schedule;
 using WbcsFile.Sequence.Technique.EAS;
