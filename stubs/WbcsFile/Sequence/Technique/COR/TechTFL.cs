@@ -1,0 +1,31 @@
+// Stand-in for the maker's WbcsFile technique classes (not available): the Tafel
+// technique, written from its caller src/TechForm/Corrosion/FormTFLTest.cs.
+using System;
+using WbcsFile.Sequence.Schedule;
+
+namespace WbcsFile.Sequence.Technique.COR
+{
+    /// <summary>Tafel plot: one slow potential sweep from InitPotential to FinalPotential at ScanRate.</summary>
+    [Serializable]
+    public class TechTFL
+    {
+        public InitialDelay InitialDelay { get; set; } = new InitialDelay();
+        public double InitPotential { get; set; } = -0.25;
+        public eRefOption InitOption { get; set; } = eRefOption.OCP;
+        public double FinalPotential { get; set; } = 0.25;
+        public eRefOption FinalOption { get; set; } = eRefOption.OCP;
+        public double ScanRate { get; set; } = 1;
+        /// <summary>Seconds between samples.</summary>
+        public double SamplePeriod { get; set; } = 1;
+        public int IRangeIndex { get; set; }
+
+        public static SchData ConvertToSchData(TechTFL t)
+        {
+            SchData sd = TechConvert.NewSchData();
+            TechConvert.AddDelay(sd, t.InitialDelay);
+            TechConvert.AddSweep(sd, "Scan", t.IRangeIndex, t.InitPotential, t.InitOption, t.FinalPotential, t.FinalOption,
+                t.ScanRate, t.SamplePeriod);
+            return sd;
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ScheduleEditor.Tests
+{
+    /// <summary>
+    /// Drives the forms as a user does: types into boxes, clicks buttons and answers the modal
+    /// dialogs (message boxes, file dialogs) that open meanwhile.
+    /// </summary>
+    static class Ui
+    {
+        /// <summary>
+        /// Runs action. Each message box that opens meanwhile is recorded and answered with answer;
+        /// a file dialog gets path typed into its name box and its Save/Open button clicked.
+        /// Returns the texts of the message boxes.
+        /// </summary>
+        public static List<string> Run(Action action, string path = null, DialogResult answer = DialogResult.OK)
+        {
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        messages.Add((string)text.GetValue(f));
+                        f.DialogResult = answer;
+                    }
+                    else if (path != null)
+                    {
+                        var name = All(f).OfType<ComboBox>().Where(c => c.Visible).Skip(1).First();
+                        name.Text = path;
+                        All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
+                    }
+                    else
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        /// <summary>Shows the form and lets its Load handler run.</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            Run(form.Show);
+            return form;
+        }
+
+        /// <summary>Closes the form, answering No to a save prompt.</summary>
+        public static void Close(Form form)
+        {
+            Run(form.Close, null, DialogResult.No);
+            form.Dispose();
+        }
+
+        public static T Get<T>(Control form, string name) where T : Control
+        {
+            return (T)All(form).First(c => c.Name == name);
+        }
+
+        public static object Field(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                    return f.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>Types text into a box and leaves it, which commits the value.</summary>
+        public static void Type(Control form, string name, string text)
+        {
+            TextBox box = Get<TextBox>(form, name);
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        public static List<string> Click(Control form, string name, string path = null, DialogResult answer = DialogResult.OK)
+        {
+            return Run(Get<Button>(form, name).PerformClick, path, answer);
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+    }
+}
