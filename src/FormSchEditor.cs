@@ -574,9 +574,7 @@ namespace ScheduleEditor
             {
                 m_SampCondEn[i].Checked = list[i].Enable;
                 m_SampCond[i].Text = seCommon.CondString[(int)list[i].Condition];
-                // Time entries show in tbSampValue0 and also in its Tag, which
-                // tbSampValue0_ValueChanged reads back. Because m_SampValue[0] is null, the entry
-                // at index 0 must be of Time type.
+                // Because m_SampValue[0] is null, the entry at index 0 must be of Time type.
                 if(list[i].Type == eSampType.Time)
                 {
                     tbSampValue0.Value = list[i].TimeValue;
@@ -2324,9 +2322,7 @@ namespace ScheduleEditor
 
         private void tbSampValue0_ValueChanged(object sender, EventArgs e)
         {
-            // Tag must hold a TimeSpan, which UpdateSamplingCondition sets. The unboxing cast
-            // throws otherwise.
-            _StepListView.Step.SampCondList[0].TimeValue = (TimeSpan)tbSampValue0.Tag;
+            _StepListView.Step.SampCondList[0].TimeValue = tbSampValue0.Value;
 
             Changed(true);
         }

@@ -5,6 +5,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Windows.Forms.Layout;
 
 namespace C1.Win.C1SplitContainer
 {
@@ -37,17 +38,37 @@ namespace C1.Win.C1SplitContainer
             PerformLayout();
         }
 
-        protected override void OnLayout(LayoutEventArgs e)
+        /// <summary>
+        /// Its own layout engine, so that nothing else moves the panels.
+        /// </summary>
+        public override LayoutEngine LayoutEngine
+        {
+            get { return StackLayout.Instance; }
+        }
+
+        private void StackPanels()
         {
             List<C1SplitterPanel> shown = _panels.List.FindAll(p => p.Shown);
             int y = 0;
             for (int i = 0; i < shown.Count; i++)
             {
-                int height = i == shown.Count - 1 ? System.Math.Max(0, ClientSize.Height - y) : shown[i].Height;
+                int height = i == shown.Count - 1 ? System.Math.Max(0, ClientSize.Height - y) : shown[i].OwnHeight;
+                shown[i].Placing = true;
                 shown[i].SetBounds(0, y, ClientSize.Width, height);
+                shown[i].Placing = false;
                 y += height;
             }
-            base.OnLayout(e);
+        }
+
+        private sealed class StackLayout : LayoutEngine
+        {
+            public static readonly StackLayout Instance = new StackLayout();
+
+            public override bool Layout(object container, LayoutEventArgs layoutEventArgs)
+            {
+                ((C1SplitContainer)container).StackPanels();
+                return false;
+            }
         }
     }
 
@@ -76,6 +97,13 @@ namespace C1.Win.C1SplitContainer
     public class C1SplitterPanel : Panel
     {
         internal bool Shown = true;
+        internal bool Placing;
+        internal int OwnHeight;
+
+        public C1SplitterPanel()
+        {
+            OwnHeight = Height;
+        }
 
         /// <summary>
         /// Kept only; panel sizes are not rescaled.
@@ -86,6 +114,17 @@ namespace C1.Win.C1SplitContainer
         /// Kept only; the stand-in has no splitter to drag.
         /// </summary>
         public bool Resizable { get; set; }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            // The height given from outside is the panel's share; the one the container sets
+            // while filling the rest is not.
+            if (!Placing)
+            {
+                OwnHeight = height;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
 
         protected override void SetVisibleCore(bool value)
         {

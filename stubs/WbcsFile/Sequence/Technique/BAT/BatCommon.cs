@@ -76,6 +76,20 @@ namespace WbcsFile.Sequence.Technique.BAT
         }
 
         /// <summary>
+        /// Makes a one-segment staircase (CStepV or CStepI) init → final of ScanValue = step: each
+        /// level is held step / rate seconds (its time row) and sampled once.
+        /// </summary>
+        public static SchStep AddStaircase(SchData sd, eCtrlType type, int iRange, double init, eRefOption initOption,
+            double final, eRefOption finalOption, double step, double rate)
+        {
+            SchStep s = TechConvert.MakeScan(sd, "Staircase", type, iRange, init, initOption, final, finalOption, init, initOption, 1, step);
+            TimeSpan dwell = rate == 0 ? TimeSpan.Zero : TechConvert.Seconds(Math.Abs(step / rate));
+            s.CutOffCondsList[0].CutOff1.TimeValue = dwell;
+            TechConvert.SetSampling(s, dwell);
+            return s;
+        }
+
+        /// <summary>
         /// Appends a relaxation: an open-circuit rest for time (timeLimit) or until |dV| is below
         /// deltaV within deltaT, sampled every period.
         /// </summary>
