@@ -156,10 +156,6 @@ namespace ScheduleEditor
             // _channel is the channel GetSeqDataSet validates against.
             _channel = ch;
 
-            // ViewingMode locks the step structure but keeps Save available.
-            if(_openMode == eOpenMode.ViewingMode)
-                SetModifyMode();
-
             // Viewing hides the editing panels and halves the window height, e.g. 700 becomes 350.
             if(_openMode == eOpenMode.Viewing)
             {
@@ -175,6 +171,10 @@ namespace ScheduleEditor
             c1FlexGridStep.RowSel = 1;
             
             EnableDisableStepButtons();
+
+            // ViewingMode locks the step structure but keeps Save available.
+            if(_openMode == eOpenMode.ViewingMode)
+                SetModifyMode();
         }
 
         

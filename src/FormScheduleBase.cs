@@ -313,7 +313,6 @@ namespace ScheduleEditor
 				{
 					SaveAs(sender, _schFileName, sti);
 				}
-				Changed(false);
 			}
 			catch
 			{

@@ -1151,6 +1151,8 @@ namespace ScheduleEditor.CommClass
             // Only the type is stored here. The dependent controls are rebuilt in
             // cbType1_SelectedIndexChanged.
             conds.CutOff1.Type = ((CutOffItem.CutoffItem)comboBox.SelectedItem).Type;
+            // Mono raises SelectedIndexChanged before this event, so the rebuild runs again here.
+            cbType1_SelectedIndexChanged(sender, e);
 
             if (UpdateStep != null)
             {
@@ -1203,6 +1205,7 @@ namespace ScheduleEditor.CommClass
             ComboBox comboBox = (ComboBox)sender;
             CutOffConds conds = (CutOffConds)((object[])(comboBox.Tag))[2];
             conds.CutOff2.Type = ((CutOffItem.CutoffItem)comboBox.SelectedItem).Type;
+            cbType2_SelectedIndexChanged(sender, e);
 
             if (UpdateStep != null)
             {

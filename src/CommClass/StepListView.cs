@@ -394,6 +394,8 @@ namespace ScheduleEditor.CommClass
                     row[4] = control.Segment;
                     break;
                 case eCtrlType.Rest:
+                case eCtrlType.CNDR:
+                    // Neither has a value or a range field.
                     row[3] = null;
                     row[4] = null;
                     break;

@@ -108,17 +108,18 @@ namespace ScheduleEditor.CtrlTypeItem
             string unit = voltage ? "V" : "A";
             object[] options = voltage ? new object[] { eRefOption.Setting, eRefOption.Measure } : null;
             _Value1 = _Value2 = _Value3 = true;
-            _Value1Text = voltage ? Resources.Init_V : Resources.Init_I;
-            _Value2Text = voltage ? Resources.Mid_V : Resources.Mid_I;
-            _Value3Text = voltage ? Resources.Final_V : Resources.Final_I;
+            // The current labels are written here: the resources name them in mA, the values are in A.
+            _Value1Text = voltage ? Resources.Init_V : "Initial I";
+            _Value2Text = voltage ? Resources.Mid_V : "Middle I";
+            _Value3Text = voltage ? Resources.Final_V : "Final I";
             _Value1Unit = _Value2Unit = _Value3Unit = unit;
             _Option1 = _Option2 = _Option3 = voltage;
             _Option1Type = options;
             _Option2Type = options;
             _Option3Type = options;
             _Value4 = true;
-            _Value4Text = Resources.Scan_Rate;
-            _Value4Unit = scan ? unit + "/s" : "s";
+            _Value4Text = scan ? "Scan rate" : "Step";
+            _Value4Unit = scan ? unit + "/s" : unit;
             _Value5 = true;
             _Value5Text = Resources.Segment;
             _IRange = true;

@@ -123,7 +123,7 @@ namespace NationalInstruments.UI
         }
 
         /// <summary>
-        /// Fixed range; null scales the axis to the data.
+        /// The range shown while no plot holds data; the graph scales the axis to the data.
         /// </summary>
         public Range Range { get; set; }
     }

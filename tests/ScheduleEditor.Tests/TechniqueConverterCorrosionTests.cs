@@ -29,12 +29,12 @@ namespace ScheduleEditor.Tests
         }
 
         [Fact]
-        public void GAL_MakesDelayAndTwoCurrentHoldsWithPotentialLimit()
+        public void GAL_MakesDelayAndTwoCurrentHoldsInAmpsWithPotentialLimit()
         {
             var t = new TechGAL
             {
-                InitCurrent = 0.002, InitDuration = TimeSpan.FromSeconds(30), InitSamplePeriod = TimeSpan.FromSeconds(1),
-                FinalCurrent = -0.001, FinalDuration = TimeSpan.FromSeconds(40), FinalSamplePeriod = TimeSpan.FromSeconds(2),
+                InitCurrent = 2, InitDuration = TimeSpan.FromSeconds(30), InitSamplePeriod = TimeSpan.FromSeconds(1),
+                FinalCurrent = -1, FinalDuration = TimeSpan.FromSeconds(40), FinalSamplePeriod = TimeSpan.FromSeconds(2),
                 LimitPotential = 1.5, IRangeIndex = 2,
             };
             t.InitialDelay.Enable = true;
@@ -61,13 +61,13 @@ namespace ScheduleEditor.Tests
         }
 
         [Fact]
-        public void POT_MakesTwoPotentialHoldsWithReferencesAndCurrentLimit()
+        public void POT_MakesTwoPotentialHoldsWithReferencesAndCurrentLimitInAmps()
         {
             var t = new TechPOT
             {
                 InitPotential = 0.1, InitOption = eRefOption.OCP, InitDuration = TimeSpan.FromSeconds(10), InitSamplePeriod = TimeSpan.FromSeconds(1),
                 FinalPotential = 0.5, FinalOption = eRefOption.None, FinalDuration = TimeSpan.FromSeconds(20), FinalSamplePeriod = TimeSpan.FromSeconds(0.5),
-                LimitCurrent = 0.01,
+                LimitCurrent = 10,
             };
 
             SchData sd = TechPOT.ConvertToSchData(t);
@@ -86,9 +86,9 @@ namespace ScheduleEditor.Tests
         }
 
         [Fact]
-        public void TFL_MakesOneSweepFromInitToFinal()
+        public void TFL_MakesOneSweepFromInitToFinalInVoltsPerSecond()
         {
-            var t = new TechTFL { InitPotential = -0.25, InitOption = eRefOption.OCP, FinalPotential = 0.25, FinalOption = eRefOption.OCP, ScanRate = 0.5, SamplePeriod = 2 };
+            var t = new TechTFL { InitPotential = -0.25, InitOption = eRefOption.OCP, FinalPotential = 0.25, FinalOption = eRefOption.OCP, ScanRate = 500, SamplePeriod = 2 };
 
             SchStep scan = Assert.Single(TechTFL.ConvertToSchData(t).SchStepList);
 
@@ -97,7 +97,7 @@ namespace ScheduleEditor.Tests
             Assert.Equal(0.25, scan.Control.Value2);
             Assert.Equal(eRefOption.Measure, scan.Control.Option2);
             Assert.Equal(1, scan.Control.Segment);
-            Assert.Equal(0.5, scan.Control.ScanValue);
+            Assert.Equal(0.0005, scan.Control.ScanValue);
             Assert.Equal(TimeSpan.FromSeconds(2), scan.SampCondList[0].TimeValue);
             Assert.Equal("Next Step", Assert.Single(scan.CutOffCondsList).TurnStep);
         }

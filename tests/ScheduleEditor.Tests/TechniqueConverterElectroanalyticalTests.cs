@@ -15,8 +15,8 @@ namespace ScheduleEditor.Tests
             var t = new TechCV
             {
                 InitPotential = 0, InitOption = eRefOption.Potential, MidPotential = 0.8, MidOption = eRefOption.Potential,
-                FinalPotential = -0.2, FinalOption = eRefOption.Counter, ScanRate = 50, Segment = 5, SamplePeriod = 0.1,
-                LimitCurrent = 0.02, IRangeIndex = 3, QuietTime = TimeSpan.FromSeconds(2),
+                FinalPotential = -0.2, FinalOption = eRefOption.Counter, ScanRate = 50000, Segment = 5, SamplePeriod = 0.1,
+                LimitCurrent = 20, IRangeIndex = 3, QuietTime = TimeSpan.FromSeconds(2),
             };
             t.InitialDelay.Enable = true;
             t.Deposition.Enable = true;
@@ -37,10 +37,11 @@ namespace ScheduleEditor.Tests
             Assert.Equal(new[] { 0, 0.8, -0.2 }, new[] { scan.Control.Value, scan.Control.Value2, scan.Control.Value3 });
             Assert.Equal(eRefOption.Measure, (eRefOption)scan.Control.Option3);
             Assert.Equal(5, scan.Control.Segment);
-            Assert.Equal(50, scan.Control.ScanValue);
+            Assert.Equal(0.05, scan.Control.ScanValue);
             Assert.Equal(3, scan.Control.IRange);
             Assert.Equal(TimeSpan.FromSeconds(0.1), scan.SampCondList[0].TimeValue);
             Assert.Equal(eCutoffType.AbsCurrent, scan.CutOffCondsList[1].CutOff1.Type);
+            Assert.Equal(0.02, scan.CutOffCondsList[1].CutOff1.Value);
         }
 
         [Fact]
@@ -67,7 +68,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void ECC_HoldsEndOnDurationOrCurrentLimit()
         {
-            var t = new TechECC { InitPotential = -0.3, InitOption = eRefOption.vsOCP, LimitCurrent = 0.005, QuietTime = TimeSpan.FromSeconds(1) };
+            var t = new TechECC { InitPotential = -0.3, InitOption = eRefOption.vsOCP, LimitCurrent = 5, QuietTime = TimeSpan.FromSeconds(1) };
 
             SchData sd = TechECC.ConvertToSchData(t);
 
@@ -86,7 +87,7 @@ namespace ScheduleEditor.Tests
         {
             var t = new TechECP
             {
-                InitCurrent = 0.001, MidCurrent = -0.001, FinalCurrent = 0, LimitPotential = 2.0, IRangeIndex = 1,
+                InitCurrent = 1, MidCurrent = -1, FinalCurrent = 0, LimitPotential = 2.0, IRangeIndex = 1,
                 InitDuration = TimeSpan.FromSeconds(3), MidDuration = TimeSpan.FromSeconds(4), FinalDuration = TimeSpan.FromSeconds(5),
             };
             t.InitialDelay.Enable = true;
@@ -108,7 +109,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void LSV_MakesOneSweepWithCurrentLimit()
         {
-            var t = new TechLSV { InitPotential = 0, InitOption = eRefOption.NULL, FinalPotential = 1.2, FinalOption = eRefOption.VREF, ScanRate = 10, SamplePeriod = 0.5, LimitCurrent = 0.1 };
+            var t = new TechLSV { InitPotential = 0, InitOption = eRefOption.NULL, FinalPotential = 1.2, FinalOption = eRefOption.VREF, ScanRate = 10, SamplePeriod = 0.5, LimitCurrent = 100 };
 
             SchStep scan = Assert.Single(TechLSV.ConvertToSchData(t).SchStepList);
 
@@ -118,7 +119,7 @@ namespace ScheduleEditor.Tests
             Assert.Equal(1.2, scan.Control.Value2);
             Assert.Equal(eRefOption.Measure, scan.Control.Option2);
             Assert.Equal(1, scan.Control.Segment);
-            Assert.Equal(10, scan.Control.ScanValue);
+            Assert.Equal(1e-5, scan.Control.ScanValue);
             Assert.Equal(TimeSpan.FromSeconds(0.5), scan.SampCondList[0].TimeValue);
             Assert.Equal(2, scan.CutOffCondsList.Count);
             Assert.Equal(0.1, scan.CutOffCondsList[1].CutOff1.Value);

@@ -14,10 +14,10 @@ namespace ScheduleEditor.Tests
     {
         /// <summary>
         /// Runs action. Each message box that opens meanwhile is recorded and answered with answer;
-        /// a file dialog gets path typed into its name box and its Save/Open button clicked.
-        /// Returns the texts of the message boxes.
+        /// a file dialog gets path typed into its name box and its Save/Open button clicked; any
+        /// other dialog gets its button named button clicked. Returns the texts of the message boxes.
         /// </summary>
-        public static List<string> Run(Action action, string path = null, DialogResult answer = DialogResult.OK)
+        public static List<string> Run(Action action, string path = null, DialogResult answer = DialogResult.OK, string button = null)
         {
             var messages = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -30,6 +30,10 @@ namespace ScheduleEditor.Tests
                     {
                         messages.Add((string)text.GetValue(f));
                         f.DialogResult = answer;
+                    }
+                    else if (button != null)
+                    {
+                        Get<Button>(f, button).PerformClick();
                     }
                     else if (path != null)
                     {
@@ -89,14 +93,31 @@ namespace ScheduleEditor.Tests
         /// <summary>Types text into a box and leaves it, which commits the value.</summary>
         public static void Type(Control form, string name, string text)
         {
-            TextBox box = Get<TextBox>(form, name);
+            Type(Get<TextBox>(form, name), text);
+        }
+
+        public static void Type(TextBox box, string text)
+        {
             box.Text = text;
             typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
-        public static List<string> Click(Control form, string name, string path = null, DialogResult answer = DialogResult.OK)
+        /// <summary>Chooses the item at index as a user does, which commits the choice.</summary>
+        public static void Pick(ComboBox combo, int index)
         {
-            return Run(Get<Button>(form, name).PerformClick, path, answer);
+            combo.SelectedIndex = index;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Clicks a check box or any other control without PerformClick.</summary>
+        public static void Toggle(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static List<string> Click(Control form, string name, string path = null, DialogResult answer = DialogResult.OK, string button = null)
+        {
+            return Run(Get<Button>(form, name).PerformClick, path, answer, button);
         }
 
         static IEnumerable<Control> All(Control parent)

@@ -252,7 +252,7 @@ namespace ScheduleEditor.TechForm.Corrosion
             if ((s1TB_InitPot.Value == s1TB_FinalPot.Value) && (comboInitPotOption.SelectedIndex == comboFinalPotOption.SelectedIndex))
             {
                 _lastErrMsg = Resources.MsgSameInitFinal;
-                return false;
+                return true;
             }
 
             if (s1TB_ScanRate.Value == 0)

@@ -87,7 +87,8 @@ namespace WbcsFile.Sequence.Schedule
         /// limits. Current setpoints are scaled to A first (CRate and a Ratio option by
         /// CellCapacity, IDensity by ElectrodeArea, SpecificI by CellWeight). With CurrOption set the
         /// current limits are those of the first enabled range of the channel's slot, if any; with
-        /// VoltOption set voltages are not checked. False at the first failing step with msg set.
+        /// VoltOption set voltages are not checked, nor is a potential relative to a measured one (an
+        /// option other than Setting). False at the first failing step with msg set.
         /// Messages come from Properties.Resources, whose culture the editor has already set from
         /// languageIndex.
         /// </summary>
@@ -165,7 +166,8 @@ namespace WbcsFile.Sequence.Schedule
                         break;
                     case eCtrlType.Voltage:
                     case eCtrlType.LastVScan:
-                        volts.Add(c.Value);
+                        if (c.Option == eRefOption.Setting)
+                            volts.Add(c.Value);
                         break;
                     case eCtrlType.CNDV:
                         if (c.Option == eRefOption.Setting)

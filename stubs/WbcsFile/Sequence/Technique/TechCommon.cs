@@ -27,12 +27,24 @@ namespace WbcsFile.Sequence.Technique
     }
 
     /// <summary>
-    /// Step builders for the ConvertToSchData methods. Values keep the units of the forms; every
-    /// cutoff row turns to "Next Step".
+    /// Step builders for the ConvertToSchData methods. Steps hold the schedule's SI units (A, V,
+    /// V/s, seconds); every cutoff row turns to "Next Step".
     /// </summary>
     internal static class TechConvert
     {
         public const string NextStep = "Next Step";
+
+        /// <summary>A current the corrosion and electroanalytical forms take in mA, in A.</summary>
+        public static double Amps(double milliamps)
+        {
+            return milliamps / 1e3;
+        }
+
+        /// <summary>A scan rate those forms take in μV/s, in V/s.</summary>
+        public static double VoltsPerSecond(double microvoltsPerSecond)
+        {
+            return microvoltsPerSecond / 1e6;
+        }
 
         public static SchData NewSchData()
         {

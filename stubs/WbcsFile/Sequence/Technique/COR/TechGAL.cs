@@ -23,10 +23,10 @@ namespace WbcsFile.Sequence.Technique.COR
         {
             SchData sd = TechConvert.NewSchData();
             TechConvert.AddDelay(sd, t.InitialDelay);
-            SchStep init = TechConvert.AddHold(sd, "Init", eCtrlType.Current, t.InitCurrent, eRefOption.Setting, t.IRangeIndex,
+            SchStep init = TechConvert.AddHold(sd, "Init", eCtrlType.Current, TechConvert.Amps(t.InitCurrent), eRefOption.Setting, t.IRangeIndex,
                 t.InitDuration, t.InitSamplePeriod);
             TechConvert.AddVoltageLimit(init, t.LimitPotential, t.InitCurrent);
-            SchStep final = TechConvert.AddHold(sd, "Final", eCtrlType.Current, t.FinalCurrent, eRefOption.Setting, t.IRangeIndex,
+            SchStep final = TechConvert.AddHold(sd, "Final", eCtrlType.Current, TechConvert.Amps(t.FinalCurrent), eRefOption.Setting, t.IRangeIndex,
                 t.FinalDuration, t.FinalSamplePeriod);
             TechConvert.AddVoltageLimit(final, t.LimitPotential, t.FinalCurrent);
             return sd;

@@ -24,7 +24,7 @@ namespace WbcsFile.Sequence.Technique.COR
             SchData sd = TechConvert.NewSchData();
             TechConvert.AddDelay(sd, t.InitialDelay);
             TechConvert.AddSweep(sd, "Scan", t.IRangeIndex, t.InitPotential, t.InitOption, t.FinalPotential, t.FinalOption,
-                t.ScanRate, t.SamplePeriod);
+                TechConvert.VoltsPerSecond(t.ScanRate), t.SamplePeriod);
             return sd;
         }
     }

@@ -26,9 +26,9 @@ namespace WbcsFile.Sequence.Technique.COR
             SchData sd = TechConvert.NewSchData();
             TechConvert.AddDelay(sd, t.InitialDelay);
             TechConvert.AddCurrentLimit(TechConvert.AddHold(sd, "Init", eCtrlType.Voltage, t.InitPotential, t.InitOption,
-                t.IRangeIndex, t.InitDuration, t.InitSamplePeriod), t.LimitCurrent);
+                t.IRangeIndex, t.InitDuration, t.InitSamplePeriod), TechConvert.Amps(t.LimitCurrent));
             TechConvert.AddCurrentLimit(TechConvert.AddHold(sd, "Final", eCtrlType.Voltage, t.FinalPotential, t.FinalOption,
-                t.IRangeIndex, t.FinalDuration, t.FinalSamplePeriod), t.LimitCurrent);
+                t.IRangeIndex, t.FinalDuration, t.FinalSamplePeriod), TechConvert.Amps(t.LimitCurrent));
             return sd;
         }
     }

@@ -34,11 +34,11 @@ namespace WbcsFile.Sequence.Technique.EAS
             TechConvert.AddDeposition(sd, t.Deposition, t.IRangeIndex);
             TechConvert.AddQuiet(sd, t.QuietTime, t.InitPotential, t.InitOption, t.IRangeIndex);
             TechConvert.AddCurrentLimit(TechConvert.AddHold(sd, "Init", eCtrlType.Voltage, t.InitPotential, t.InitOption,
-                t.IRangeIndex, t.InitDuration, t.InitSamplePeriod), t.LimitCurrent);
+                t.IRangeIndex, t.InitDuration, t.InitSamplePeriod), TechConvert.Amps(t.LimitCurrent));
             TechConvert.AddCurrentLimit(TechConvert.AddHold(sd, "Mid", eCtrlType.Voltage, t.MidPotential, t.MidOption,
-                t.IRangeIndex, t.MidDuration, t.MidSamplePeriod), t.LimitCurrent);
+                t.IRangeIndex, t.MidDuration, t.MidSamplePeriod), TechConvert.Amps(t.LimitCurrent));
             TechConvert.AddCurrentLimit(TechConvert.AddHold(sd, "Final", eCtrlType.Voltage, t.FinalPotential, t.FinalOption,
-                t.IRangeIndex, t.FinalDuration, t.FinalSamplePeriod), t.LimitCurrent);
+                t.IRangeIndex, t.FinalDuration, t.FinalSamplePeriod), TechConvert.Amps(t.LimitCurrent));
             return sd;
         }
     }

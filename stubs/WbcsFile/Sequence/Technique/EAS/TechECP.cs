@@ -26,11 +26,11 @@ namespace WbcsFile.Sequence.Technique.EAS
         {
             SchData sd = TechConvert.NewSchData();
             TechConvert.AddDelay(sd, t.InitialDelay);
-            TechConvert.AddVoltageLimit(TechConvert.AddHold(sd, "Init", eCtrlType.Current, t.InitCurrent, eRefOption.Setting,
+            TechConvert.AddVoltageLimit(TechConvert.AddHold(sd, "Init", eCtrlType.Current, TechConvert.Amps(t.InitCurrent), eRefOption.Setting,
                 t.IRangeIndex, t.InitDuration, t.InitSamplePeriod), t.LimitPotential, t.InitCurrent);
-            TechConvert.AddVoltageLimit(TechConvert.AddHold(sd, "Mid", eCtrlType.Current, t.MidCurrent, eRefOption.Setting,
+            TechConvert.AddVoltageLimit(TechConvert.AddHold(sd, "Mid", eCtrlType.Current, TechConvert.Amps(t.MidCurrent), eRefOption.Setting,
                 t.IRangeIndex, t.MidDuration, t.MidSamplePeriod), t.LimitPotential, t.MidCurrent);
-            TechConvert.AddVoltageLimit(TechConvert.AddHold(sd, "Final", eCtrlType.Current, t.FinalCurrent, eRefOption.Setting,
+            TechConvert.AddVoltageLimit(TechConvert.AddHold(sd, "Final", eCtrlType.Current, TechConvert.Amps(t.FinalCurrent), eRefOption.Setting,
                 t.IRangeIndex, t.FinalDuration, t.FinalSamplePeriod), t.LimitPotential, t.FinalCurrent);
             return sd;
         }

@@ -29,7 +29,8 @@ namespace WbcsFile.Sequence.Technique.EAS
             TechConvert.AddDeposition(sd, t.Deposition, t.IRangeIndex);
             TechConvert.AddQuiet(sd, t.QuietTime, t.InitPotential, t.InitOption, t.IRangeIndex);
             TechConvert.AddCurrentLimit(TechConvert.AddSweep(sd, "Scan", t.IRangeIndex, t.InitPotential, t.InitOption,
-                t.FinalPotential, t.FinalOption, t.ScanRate, t.SamplePeriod), t.LimitCurrent);
+                t.FinalPotential, t.FinalOption, TechConvert.VoltsPerSecond(t.ScanRate), t.SamplePeriod),
+                TechConvert.Amps(t.LimitCurrent));
             return sd;
         }
     }
