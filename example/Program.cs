@@ -28,6 +28,8 @@ static class Program
             return 1;
         }
         Application.EnableVisualStyles();
+        // The host keeps its schedules in seStatic.schFolder; the file dialogs open there.
+        System.IO.Directory.CreateDirectory(seStatic.schFolder);
 
         var ranges = new RangeItemSet();
         ranges.RangeItemList.Add(new RangeItem(1, "10 A", 10));

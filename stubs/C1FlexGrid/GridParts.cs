@@ -165,8 +165,9 @@ namespace C1.Win.C1FlexGrid
 
         public void RemoveRange(int index, int count)
         {
+            bool currentRemoved = _grid.Row >= index && _grid.Row < index + count;
             _rows.RemoveRange(index, count);
-            _grid.LayoutRows();
+            _grid.LayoutRows(currentRemoved);
         }
 
         internal int IndexOf(Row row)

@@ -1,8 +1,6 @@
 // Stand-in for the maker's CommonLib library (not available): DoubleTextBox, written from the
 // callers in src/.
-using System;
 using System.Globalization;
-using System.Windows.Forms;
 
 namespace CommonLib
 {
@@ -11,19 +9,10 @@ namespace CommonLib
     /// is left or Enter is pressed; text that is not a number inside [Minimum, Maximum] is
     /// replaced by the previous value. ValueChanged reports edits by the user only.
     /// </summary>
-    public class DoubleTextBox : TextBox
+    public class DoubleTextBox : ValueTextBox
     {
         private double _value;
         private int _point = 2;
-        private bool _showing;
-        private bool _edited;
-
-        public event EventHandler ValueChanged;
-
-        public DoubleTextBox()
-        {
-            ShowValue();
-        }
 
         public double Value
         {
@@ -49,56 +38,14 @@ namespace CommonLib
             }
         }
 
-        protected override void OnTextChanged(EventArgs e)
+        internal override bool ReadText(string text)
         {
-            if (!_showing)
-            {
-                _edited = true;
-            }
-            base.OnTextChanged(e);
+            return ReadDouble(text, Minimum, Maximum, ref _value);
         }
 
-        protected override void OnLeave(EventArgs e)
+        internal override string FormatValue()
         {
-            Commit();
-            base.OnLeave(e);
-        }
-
-        protected override bool ProcessDialogKey(Keys keyData)
-        {
-            if (keyData == Keys.Enter)
-            {
-                Commit();
-            }
-            return base.ProcessDialogKey(keyData);
-        }
-
-        private void Commit()
-        {
-            if (!_edited)
-            {
-                return;
-            }
-            double value;
-            bool changed = double.TryParse(Text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value)
-                && value >= Minimum && value <= Maximum && value != _value;
-            if (changed)
-            {
-                _value = value;
-            }
-            ShowValue();
-            if (changed && ValueChanged != null)
-            {
-                ValueChanged(this, EventArgs.Empty);
-            }
-        }
-
-        private void ShowValue()
-        {
-            _showing = true;
-            Text = _value.ToString("F" + _point, CultureInfo.InvariantCulture);
-            _showing = false;
-            _edited = false;
+            return _value.ToString("F" + _point, CultureInfo.InvariantCulture);
         }
     }
 }

@@ -2,7 +2,6 @@
 // callers in src/.
 using System;
 using System.Globalization;
-using System.Windows.Forms;
 
 namespace CommonLib
 {
@@ -14,19 +13,10 @@ namespace CommonLib
     /// previous value. ValueChanged reports edits by the user only: setting Value from code just
     /// shows the value, as the forms load their controls without any guard against write-back.
     /// </summary>
-    public class ExpTextBox : TextBox
+    public class ExpTextBox : ValueTextBox
     {
         private double _value;
         private int _point = 3;
-        private bool _showing;
-        private bool _edited;
-
-        public event EventHandler ValueChanged;
-
-        public ExpTextBox()
-        {
-            ShowValue();
-        }
 
         /// <summary>
         /// A value from code is kept as it is, even outside [Minimum, Maximum].
@@ -58,60 +48,18 @@ namespace CommonLib
             }
         }
 
-        protected override void OnTextChanged(EventArgs e)
+        internal override bool ReadText(string text)
         {
-            if (!_showing)
-            {
-                _edited = true;
-            }
-            base.OnTextChanged(e);
+            return ReadDouble(text, Minimum, Maximum, ref _value);
         }
 
-        protected override void OnLeave(EventArgs e)
-        {
-            Commit();
-            base.OnLeave(e);
-        }
-
-        protected override bool ProcessDialogKey(Keys keyData)
-        {
-            if (keyData == Keys.Enter)
-            {
-                Commit();
-            }
-            return base.ProcessDialogKey(keyData);
-        }
-
-        private void Commit()
-        {
-            if (!_edited)
-            {
-                return;
-            }
-            double value;
-            bool changed = double.TryParse(Text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value)
-                && value >= Minimum && value <= Maximum && value != _value;
-            if (changed)
-            {
-                _value = value;
-            }
-            ShowValue();
-            if (changed && ValueChanged != null)
-            {
-                ValueChanged(this, EventArgs.Empty);
-            }
-        }
-
-        private void ShowValue()
+        internal override string FormatValue()
         {
             double size = Math.Abs(_value);
             string format = (_value == 0.0 || (size >= Math.Pow(10.0, 2 - _point) && size < 1e6))
                 ? "F" + _point
                 : (_point > 0 ? "0." + new string('0', _point) : "0") + "E+00";
-            _showing = true;
-            Text = _value.ToString(format, CultureInfo.InvariantCulture);
-            _showing = false;
-            _edited = false;
+            return _value.ToString(format, CultureInfo.InvariantCulture);
         }
     }
 }

@@ -1,8 +1,6 @@
 // Stand-in for the maker's CommonLib library (not available): IntTextBox, written from the
 // callers in src/.
-using System;
 using System.Globalization;
-using System.Windows.Forms;
 
 namespace CommonLib
 {
@@ -12,18 +10,9 @@ namespace CommonLib
     /// A value set from code is kept even below Minimum (the editor loads a zero-based segment
     /// into a box with Minimum 1). ValueChanged reports edits by the user only.
     /// </summary>
-    public class IntTextBox : TextBox
+    public class IntTextBox : ValueTextBox
     {
         private int _value;
-        private bool _showing;
-        private bool _edited;
-
-        public event EventHandler ValueChanged;
-
-        public IntTextBox()
-        {
-            ShowValue();
-        }
 
         public int Value
         {
@@ -39,56 +28,21 @@ namespace CommonLib
 
         public int Maximum { get; set; } = int.MaxValue;
 
-        protected override void OnTextChanged(EventArgs e)
+        internal override bool ReadText(string text)
         {
-            if (!_showing)
-            {
-                _edited = true;
-            }
-            base.OnTextChanged(e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            Commit();
-            base.OnLeave(e);
-        }
-
-        protected override bool ProcessDialogKey(Keys keyData)
-        {
-            if (keyData == Keys.Enter)
-            {
-                Commit();
-            }
-            return base.ProcessDialogKey(keyData);
-        }
-
-        private void Commit()
-        {
-            if (!_edited)
-            {
-                return;
-            }
             int value;
-            bool changed = int.TryParse(Text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
+            bool changed = int.TryParse(text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
                 && value >= Minimum && value <= Maximum && value != _value;
             if (changed)
             {
                 _value = value;
             }
-            ShowValue();
-            if (changed && ValueChanged != null)
-            {
-                ValueChanged(this, EventArgs.Empty);
-            }
+            return changed;
         }
 
-        private void ShowValue()
+        internal override string FormatValue()
         {
-            _showing = true;
-            Text = _value.ToString(CultureInfo.InvariantCulture);
-            _showing = false;
-            _edited = false;
+            return _value.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -2,7 +2,6 @@
 // callers in src/.
 using System;
 using System.Globalization;
-using System.Windows.Forms;
 
 namespace CommonLib
 {
@@ -17,7 +16,7 @@ namespace CommonLib
     /// parse to a value inside the active mode's Min/Max is replaced by the previous value.
     /// ValueChanged reports edits by the user only. Tag is left to the callers.
     /// </summary>
-    public class MultiTextBox : TextBox
+    public class MultiTextBox : ValueTextBox
     {
         public enum eTextType
         {
@@ -45,15 +44,6 @@ namespace CommonLib
         private int _doublePoint = 2;
         private int _siPoint = 2;
         private string _unit = string.Empty;
-        private bool _showing;
-        private bool _edited;
-
-        public event EventHandler ValueChanged;
-
-        public MultiTextBox()
-        {
-            ShowValue();
-        }
 
         public eTextType TextType
         {
@@ -149,70 +139,19 @@ namespace CommonLib
             get { return _textBoxType == eTextBoxType.Real; }
         }
 
-        protected override void OnTextChanged(EventArgs e)
+        internal override bool ReadText(string text)
         {
-            if (!_showing)
-            {
-                _edited = true;
-            }
-            base.OnTextChanged(e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            Commit();
-            base.OnLeave(e);
-        }
-
-        protected override bool ProcessDialogKey(Keys keyData)
-        {
-            if (keyData == Keys.Enter)
-            {
-                Commit();
-            }
-            return base.ProcessDialogKey(keyData);
-        }
-
-        private void Commit()
-        {
-            if (!_edited)
-            {
-                return;
-            }
-            string text = Text.Trim();
+            text = text.Trim();
             if (_unit.Length > 0 && text.EndsWith(_unit))
             {
                 text = text.Substring(0, text.Length - _unit.Length);
             }
-            bool changed;
-            if (IsReal)
-            {
-                double value;
-                changed = double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value)
-                    && value >= DoubleMin && value <= DoubleMax && value != _doubleValue;
-                if (changed)
-                {
-                    _doubleValue = value;
-                }
-            }
-            else
-            {
-                TimeSpan value;
-                changed = TimeText.TryParse(text, UnitTime, out value)
-                    && value >= TimeMin && value <= TimeMax && value != _timeValue;
-                if (changed)
-                {
-                    _timeValue = value;
-                }
-            }
-            ShowValue();
-            if (changed && ValueChanged != null)
-            {
-                ValueChanged(this, EventArgs.Empty);
-            }
+            return IsReal
+                ? ReadDouble(text, DoubleMin, DoubleMax, ref _doubleValue)
+                : ReadTime(text, UnitTime, TimeMin, TimeMax, ref _timeValue);
         }
 
-        private void ShowValue()
+        internal override string FormatValue()
         {
             string text;
             if (!IsReal)
@@ -231,10 +170,7 @@ namespace CommonLib
             {
                 text = _doubleValue.ToString("G", CultureInfo.InvariantCulture);
             }
-            _showing = true;
-            Text = text + _unit;
-            _showing = false;
-            _edited = false;
+            return text + _unit;
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the maker's CommonLib library (not available): TimeTextBox, written from the
 // callers in src/.
 using System;
-using System.Windows.Forms;
 
 namespace CommonLib
 {
@@ -14,7 +13,7 @@ namespace CommonLib
     /// not parse is replaced by the previous value. ValueChanged reports edits by the user only:
     /// FormSchEditor sets tbSampValue0.Value before the Tag its handler unboxes.
     /// </summary>
-    public class TimeTextBox : TextBox
+    public class TimeTextBox : ValueTextBox
     {
         public enum eTextType
         {
@@ -31,15 +30,6 @@ namespace CommonLib
 
         private TimeSpan _value;
         private eTextType _textType;
-        private bool _showing;
-        private bool _edited;
-
-        public event EventHandler ValueChanged;
-
-        public TimeTextBox()
-        {
-            ShowValue();
-        }
 
         public TimeSpan Value
         {
@@ -66,55 +56,14 @@ namespace CommonLib
         /// </summary>
         public double UnitTime { get; set; }
 
-        protected override void OnTextChanged(EventArgs e)
+        internal override bool ReadText(string text)
         {
-            if (!_showing)
-            {
-                _edited = true;
-            }
-            base.OnTextChanged(e);
+            return ReadTime(text, UnitTime, TimeSpan.MinValue, TimeSpan.MaxValue, ref _value);
         }
 
-        protected override void OnLeave(EventArgs e)
+        internal override string FormatValue()
         {
-            Commit();
-            base.OnLeave(e);
-        }
-
-        protected override bool ProcessDialogKey(Keys keyData)
-        {
-            if (keyData == Keys.Enter)
-            {
-                Commit();
-            }
-            return base.ProcessDialogKey(keyData);
-        }
-
-        private void Commit()
-        {
-            if (!_edited)
-            {
-                return;
-            }
-            TimeSpan value;
-            bool changed = TimeText.TryParse(Text, UnitTime, out value) && value != _value;
-            if (changed)
-            {
-                _value = value;
-            }
-            ShowValue();
-            if (changed && ValueChanged != null)
-            {
-                ValueChanged(this, EventArgs.Empty);
-            }
-        }
-
-        private void ShowValue()
-        {
-            _showing = true;
-            Text = TimeText.Format(_value, _textType == eTextType.MMSS, _textType == eTextType.mSec);
-            _showing = false;
-            _edited = false;
+            return TimeText.Format(_value, _textType == eTextType.MMSS, _textType == eTextType.mSec);
         }
     }
 }

@@ -12,6 +12,12 @@ namespace ScheduleEditor.Tests
     /// </summary>
     static class Ui
     {
+        static Ui()
+        {
+            // The host's schedule folder, where the file dialogs open: one that exists.
+            ScheduleEditor.CommClass.seStatic.schFolder = System.IO.Path.GetTempPath();
+        }
+
         /// <summary>
         /// Runs action. Each message box that opens meanwhile is recorded and answered with answer;
         /// a file dialog gets path typed into its name box and its Save/Open button clicked; any
@@ -20,10 +26,11 @@ namespace ScheduleEditor.Tests
         public static List<string> Run(Action action, string path = null, DialogResult answer = DialogResult.OK, string button = null)
         {
             var messages = new List<string>();
+            var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && answered.Add(f)).ToList())
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
@@ -33,13 +40,14 @@ namespace ScheduleEditor.Tests
                     }
                     else if (button != null)
                     {
-                        Get<Button>(f, button).PerformClick();
+                        // Clicked after this tick returns, so that a dialog it opens is answered too.
+                        f.BeginInvoke((Action)Get<Button>(f, button).PerformClick);
                     }
                     else if (path != null)
                     {
                         var name = All(f).OfType<ComboBox>().Where(c => c.Visible).Skip(1).First();
                         name.Text = path;
-                        All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
+                        f.BeginInvoke((Action)All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick);
                     }
                     else
                     {
