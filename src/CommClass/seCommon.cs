@@ -45,7 +45,7 @@ namespace ScheduleEditor.CommClass
             report.CurrentMin = -10.0;
             report.CurrentMax = 10.0;
             report.CurrOption = false;
-            report.VoltageMin = 0.0;
+            report.VoltageMin = -5.0;
             report.VoltageMax = 5.0;
             report.VoltOption = false;
             report.TempMin = -20.0;

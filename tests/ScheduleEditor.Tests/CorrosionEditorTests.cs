@@ -14,49 +14,10 @@ namespace ScheduleEditor.Tests
 {
     public class CorrosionEditorTests
     {
-        static RangeItemSet Ranges()
-        {
-            var ranges = new RangeItemSet();
-            ranges.RangeItemList.Add(new RangeItem(1, "10 A", 10));
-            ranges.RangeItemList.Add(new RangeItem(3, "1 A", 1));
-            return ranges;
-        }
-
-        static string TempFile(eSeqType type)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + type.ToString().ToLower());
-        }
-
-        /// <summary>Shows the editor with the host's CheckSchFile answer (save allowed).</summary>
-        static T Show<T>(T form) where T : FormScheduleBase
-        {
-            form.CheckSchFile += (s, e) => e.SaveOk = true;
-            return Ui.Show(form);
-        }
-
-        /// <summary>Types the values, saves through the Save button and the save dialog, and reads the file back.</summary>
-        static SeqData SaveThroughForm(FormScheduleBase form, eSeqType type, params string[] boxesAndValues)
-        {
-            string path = TempFile(type);
-            for (int i = 0; i < boxesAndValues.Length; i += 2)
-                Ui.Type(form, boxesAndValues[i], boxesAndValues[i + 1]);
-            Assert.EndsWith("~*", form.Text);
-
-            Assert.Contains("has been saved", Assert.Single(Ui.Click(form, "btnSave", path)));
-
-            Assert.Equal(type + " - " + path, form.Text);
-            Ui.Close(form);
-            SeqData data = SeqDataSet.Open(path).SeqDataList[0];
-            File.Delete(path);
-            Assert.Equal(type, data.Type);
-            return data;
-        }
-
         [Fact]
         public void ECO_SaveWritesTheTimes()
         {
-            SeqData data = SaveThroughForm(Show(new FormECOTest(false, 0, eSeqType.ECO, Ranges(), true)), eSeqType.ECO,
-                "s1TB_TotalTime", "0:05:00", "s1TB_SampPeriod", "2");
+            SeqData data = Ui.SaveThroughForm(Ui.Editor(eSeqType.ECO), eSeqType.ECO, "s1TB_TotalTime", "0:05:00", "s1TB_SampPeriod", "2");
 
             var tech = (TechECO)data.TechData;
             Assert.Equal(TimeSpan.FromMinutes(5), tech.TotalTime);
@@ -67,8 +28,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void GAL_SaveWritesTheCurrents()
         {
-            SeqData data = SaveThroughForm(Show(new FormGALTest(false, 0, eSeqType.GAL, Ranges(), true)), eSeqType.GAL,
-                "s1TB_InitCurr", "100", "s1TB_FinalCurr", "-1");
+            SeqData data = Ui.SaveThroughForm(Ui.Editor(eSeqType.GAL), eSeqType.GAL, "s1TB_InitCurr", "100", "s1TB_FinalCurr", "-1");
 
             var tech = (TechGAL)data.TechData;
             Assert.Equal(100, tech.InitCurrent);
@@ -79,8 +39,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void PDN_SaveWritesTheSweep()
         {
-            SeqData data = SaveThroughForm(Show(new FormPDNTest(false, 0, eSeqType.PDN, Ranges(), true)), eSeqType.PDN,
-                "s1TB_InitPot", "-0.5", "s1TB_ScanRate", "10");
+            SeqData data = Ui.SaveThroughForm(Ui.Editor(eSeqType.PDN), eSeqType.PDN, "s1TB_InitPot", "-0.5", "s1TB_ScanRate", "10");
 
             var tech = (TechPDN)data.TechData;
             Assert.Equal(-0.5, tech.InitPotential);
@@ -93,8 +52,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void POL_SaveWritesTheSweep()
         {
-            SeqData data = SaveThroughForm(Show(new FormPOLTest(false, 0, eSeqType.POL, Ranges(), true)), eSeqType.POL,
-                "s1TB_FinalPot", "0.03", "s1TB_SampPeriod", "0.5");
+            SeqData data = Ui.SaveThroughForm(Ui.Editor(eSeqType.POL), eSeqType.POL, "s1TB_FinalPot", "0.03", "s1TB_SampPeriod", "0.5");
 
             var tech = (TechPOL)data.TechData;
             Assert.Equal(0.03, tech.FinalPotential);
@@ -107,9 +65,9 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void POT_SaveWritesTheHoldsWithAPotentialVsOcp()
         {
-            var form = Show(new FormPOTTest(false, 0, eSeqType.POT, Ranges(), true));
+            var form = Ui.Editor(eSeqType.POT);
             Ui.Get<ComboBox>(form, "comboInitPotOption").SelectedItem = eRefOption.OCP;
-            SeqData data = SaveThroughForm(form, eSeqType.POT, "s1TB_InitPot", "-0.2", "s1TB_LimitI", "0.5");
+            SeqData data = Ui.SaveThroughForm(form, eSeqType.POT, "s1TB_InitPot", "-0.2", "s1TB_LimitI", "0.5");
 
             var tech = (TechPOT)data.TechData;
             Assert.Equal(-0.2, tech.InitPotential);
@@ -124,8 +82,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void TFL_SaveWritesTheSweep()
         {
-            SeqData data = SaveThroughForm(Show(new FormTFLTest(false, 0, eSeqType.TFL, Ranges(), true)), eSeqType.TFL,
-                "s1TB_InitPot", "-0.1", "s1TB_ScanRate", "5");
+            SeqData data = Ui.SaveThroughForm(Ui.Editor(eSeqType.TFL), eSeqType.TFL, "s1TB_InitPot", "-0.1", "s1TB_ScanRate", "5");
 
             var tech = (TechTFL)data.TechData;
             Assert.Equal(-0.1, tech.InitPotential);
@@ -136,11 +93,11 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void LoadShowsTheSavedValuesAndRefusesAnotherTechniquesFile()
         {
-            string pol = TempFile(eSeqType.POL), pdn = TempFile(eSeqType.PDN);
+            string pol = Ui.TempFile("pol"), pdn = Ui.TempFile("pdn");
             var tech = new TechPOL { InitPotential = -0.04 };
             SeqDataSet.Save(pol, OneSet(eSeqType.POL, tech, TechPOL.ConvertToSchData(tech)));
             SeqDataSet.Save(pdn, OneSet(eSeqType.PDN, new TechPDN(), TechPDN.ConvertToSchData(new TechPDN())));
-            var form = Show(new FormPOLTest(false, 0, eSeqType.POL, Ranges(), true));
+            var form = Ui.Editor(eSeqType.POL);
 
             Assert.Empty(Ui.Click(form, "btnLoad", pol));
             Assert.Equal("-4.000E-02", Ui.Get<ExpTextBox>(form, "s1TB_InitPot").Text);
@@ -157,7 +114,7 @@ namespace ScheduleEditor.Tests
         {
             var report = new TestReport();
             seCommon.InitTestReport(report);
-            var set = new SeqDataSet("", Ranges());
+            var set = new SeqDataSet("", Ui.Ranges());
             set.SeqDataList.Add(new SeqData { Type = type, Report = report, TechData = tech, SchData = sch });
             return set;
         }
@@ -165,9 +122,9 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void ApplyRaisesApplySchFileWithTheChannelsAndRefusesAMissingFile()
         {
-            string path = TempFile(eSeqType.POT);
+            string path = Ui.TempFile("pot");
             var applied = new List<seEventArgs>();
-            var form = Show(new FormPOTTest(false, 0, eSeqType.POT, Ranges(), true));
+            var form = Ui.Editor(eSeqType.POT);
             form.ApplySchFile += (s, e) => applied.Add(e);
             Ui.Click(form, "btnSave", path);
 
@@ -194,7 +151,7 @@ namespace ScheduleEditor.Tests
             var tech = new TechGAL { InitCurrent = 1 };
             SeqData seqData = OneSet(eSeqType.GAL, tech, TechGAL.ConvertToSchData(tech)).SeqDataList[0];
             var modified = new List<seEventArgs>();
-            var form = Show(new FormGALTest(false, "a.gal", "a.gal", seqData, 0, Ranges(), true, eOpenMode.Modify, 2));
+            var form = Ui.Host(new FormGALTest(false, "a.gal", "a.gal", seqData, 0, Ui.Ranges(), true, eOpenMode.Modify, 2));
             form.ModifySchedule += (s, e) => modified.Add(e);
 
             Ui.Type(form, "s1TB_InitCurr", "3");
@@ -208,7 +165,7 @@ namespace ScheduleEditor.Tests
             Assert.False(File.Exists("a.gal"));
             Ui.Close(form);
 
-            form = Show(new FormGALTest(false, "a.gal", "a.gal", seqData, 0, Ranges(), true, eOpenMode.View, 2));
+            form = Ui.Host(new FormGALTest(false, "a.gal", "a.gal", seqData, 0, Ui.Ranges(), true, eOpenMode.View, 2));
             Assert.False(Ui.Get<Button>(form, "btnSave").Enabled);
             Assert.False(Ui.Get<GroupBox>(form, "gbParam").Enabled);
             Ui.Close(form);
@@ -217,8 +174,8 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void OwnChecksShowTheirMessageAndSaveNothing()
         {
-            string path = TempFile(eSeqType.PDN);
-            var pdn = Show(new FormPDNTest(false, 0, eSeqType.PDN, Ranges(), true));
+            string path = Ui.TempFile("pdn");
+            var pdn = Ui.Editor(eSeqType.PDN);
             Ui.Type(pdn, "s1TB_FinalPot", "-0.25");
             Assert.Equal(new[] { "Initial and Final value should not be the same." }, Ui.Click(pdn, "btnSave", path));
             Ui.Type(pdn, "s1TB_FinalPot", "1");
@@ -226,7 +183,7 @@ namespace ScheduleEditor.Tests
             Assert.Equal(new[] { "Scan rate should be greater than 0." }, Ui.Click(pdn, "btnSaveAs", path));
             Ui.Close(pdn);
 
-            var tfl = Show(new FormTFLTest(false, 0, eSeqType.TFL, Ranges(), true));
+            var tfl = Ui.Editor(eSeqType.TFL);
             Ui.Type(tfl, "s1TB_FinalPot", "-0.25");
             Ui.Type(tfl, "s1TB_ScanRate", "0");
             Assert.Equal(new[] { "Initial and Final value should not be the same." }, Ui.Click(tfl, "btnSave", path));
@@ -238,7 +195,7 @@ namespace ScheduleEditor.Tests
         [Fact]
         public void TestInfoSavedMarksTheEditorChanged()
         {
-            var form = Show(new FormGALTest(false, 0, eSeqType.GAL, Ranges(), true));
+            var form = Ui.Editor(eSeqType.GAL);
             Assert.DoesNotContain("~*", form.Text);
 
             Ui.Click(form, "btnTestInfo", button: "btn_save");

@@ -18,21 +18,10 @@ namespace ScheduleEditor.Tests
 {
     public class FormSchEditorTests
     {
-        static RangeItemSet Ranges()
-        {
-            var ranges = new RangeItemSet();
-            ranges.RangeItemList.Add(new RangeItem(1, "10 A", 10));
-            ranges.RangeItemList.Add(new RangeItem(3, "1 A", 1));
-            ranges.RangeItemList.Add(new RangeItem(5, "100 mA", 0.1));
-            return ranges;
-        }
-
         /// <summary>A new battery schedule with the given number of steps, the first one selected.</summary>
         static FormSchEditor NewEditor(int steps)
         {
-            var form = new FormSchEditor(false, 0, eSeqType.Schedule, eSchMode.Battery, Ranges(), true);
-            form.CheckSchFile += (s, e) => e.SaveOk = true;
-            Ui.Show(form);
+            var form = Ui.Host(new FormSchEditor(false, 0, eSeqType.Schedule, eSchMode.Battery, Ui.Ranges(), true));
             for (int i = 0; i < steps; i++)
                 Ui.Click(form, "btn_addstep");
             if (steps > 0)
@@ -223,7 +212,7 @@ namespace ScheduleEditor.Tests
             Ui.Type((TextBox)row[3], "4.2");
             Grid(form, "c1FlexGridStep").Row = 2;
             Ui.Pick(Ui.Get<ComboBox>(form, "cbCtrlType"), (int)eCtrlType.Rest);
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cyc");
+            string path = Ui.TempFile("cyc");
 
             Assert.Single(Ui.Click(form, "btnSaveAs", path));
             byte[] saved = Bytes(Steps(form));
@@ -232,7 +221,7 @@ namespace ScheduleEditor.Tests
             SeqData data = SeqDataSet.Open(path).SeqDataList[0];
             File.Delete(path);
             Assert.Equal(eSchMode.Battery, data.SchData.Mode);
-            var reopened = Ui.Show(new FormSchEditor(false, path, path, Ranges(), data, 0, true));
+            var reopened = Ui.Show(new FormSchEditor(false, path, path, Ui.Ranges(), data, 0, true));
             Assert.Equal(saved, Bytes(Steps(reopened)));
             Assert.Equal("1.500", Ui.Get<TextBox>(reopened, "tbCtrlVal1").Text);
             Assert.Equal(2, Grid(reopened, "c1FlexGridCutOff").Rows.Count - 1);
@@ -243,7 +232,7 @@ namespace ScheduleEditor.Tests
         public void OpenModes_LockTheirParts_ModifyHandsOverTheSchedule_AndApplyRaisesTheEvent()
         {
             FormSchEditor form = NewEditor(2);
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cyc");
+            string path = Ui.TempFile("cyc");
             Ui.Click(form, "btnSaveAs", path);
             var applied = new List<seEventArgs>();
             form.ApplySchFile += (s, e) => applied.Add(e);
@@ -253,17 +242,17 @@ namespace ScheduleEditor.Tests
             SeqData data = SeqDataSet.Open(path).SeqDataList[0];
             File.Delete(path);
 
-            var viewingMode = Ui.Show(new FormSchEditor(false, path, path, Ranges(), data, 0, true, eOpenMode.ViewingMode));
+            var viewingMode = Ui.Show(new FormSchEditor(false, path, path, Ui.Ranges(), data, 0, true, eOpenMode.ViewingMode));
             Assert.False(Ui.Get<Button>(viewingMode, "btnInsertStep").Enabled);
             Assert.False(Ui.Get<ComboBox>(viewingMode, "cbCtrlType").Enabled);
             Assert.True(Ui.Get<TextBox>(viewingMode, "tbCtrlVal1").Enabled);
             Ui.Close(viewingMode);
 
-            var viewing = Ui.Show(new FormSchEditor(false, path, path, Ranges(), data, 0, true, eOpenMode.Viewing));
+            var viewing = Ui.Show(new FormSchEditor(false, path, path, Ui.Ranges(), data, 0, true, eOpenMode.Viewing));
             Assert.False(Ui.Get<Control>(viewing, "split_main_top").Visible);
             Ui.Close(viewing);
 
-            var modify = Ui.Show(new FormSchEditor(false, path, path, Ranges(), data, 0, true, eOpenMode.Modify, 4));
+            var modify = Ui.Show(new FormSchEditor(false, path, path, Ui.Ranges(), data, 0, true, eOpenMode.Modify, 4));
             seEventArgs handed = null;
             modify.ModifySchedule += (s, e) => handed = e;
             Ui.Type(modify, "tbCtrlVal1", "2");

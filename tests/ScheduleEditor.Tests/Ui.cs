@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ScheduleEditor.CommClass;
+using WbcsFile.Sequence;
+using WbcsFile.Sequence.Schedule;
+using Xunit;
+using Control = System.Windows.Forms.Control;
 
 namespace ScheduleEditor.Tests
 {
@@ -73,6 +79,54 @@ namespace ScheduleEditor.Tests
         {
             Run(form.Show);
             return form;
+        }
+
+        /// <summary>The host's current ranges.</summary>
+        public static RangeItemSet Ranges()
+        {
+            var ranges = new RangeItemSet();
+            ranges.RangeItemList.Add(new RangeItem(1, "10 A", 10));
+            ranges.RangeItemList.Add(new RangeItem(3, "1 A", 1));
+            ranges.RangeItemList.Add(new RangeItem(5, "100 mA", 0.1));
+            return ranges;
+        }
+
+        /// <summary>A new file name in the temp folder with the given extension.</summary>
+        public static string TempFile(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + extension);
+        }
+
+        /// <summary>Shows the editor with the host's CheckSchFile answer (save allowed).</summary>
+        public static T Host<T>(T form) where T : FormScheduleBase
+        {
+            form.CheckSchFile += (s, e) => e.SaveOk = true;
+            return Show(form);
+        }
+
+        /// <summary>A new editor of the type's technique form, as the host opens it.</summary>
+        public static FormScheduleBase Editor(eSeqType type)
+        {
+            Type form = typeof(FormScheduleBase).Assembly.GetTypes().Single(t => t.Name == "Form" + type + "Test");
+            return Host((FormScheduleBase)Activator.CreateInstance(form, false, 0, type, Ranges(), true));
+        }
+
+        /// <summary>Types the values, saves through the Save button and the save dialog, and reads the file back.</summary>
+        public static SeqData SaveThroughForm(FormScheduleBase form, eSeqType type, params string[] boxesAndValues)
+        {
+            string path = TempFile(type.ToString().ToLower());
+            for (int i = 0; i < boxesAndValues.Length; i += 2)
+                Type(form, boxesAndValues[i], boxesAndValues[i + 1]);
+            Assert.EndsWith("~*", form.Text);
+
+            Assert.Contains("has been saved", Assert.Single(Click(form, "btnSave", path)));
+
+            Assert.Equal(type + " - " + path, form.Text);
+            Close(form);
+            SeqData data = SeqDataSet.Open(path).SeqDataList[0];
+            File.Delete(path);
+            Assert.Equal(type, data.Type);
+            return data;
         }
 
         /// <summary>Closes the form, answering No to a save prompt.</summary>
