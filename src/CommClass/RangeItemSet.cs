@@ -6,7 +6,6 @@ namespace ScheduleEditor.CommClass
     /// <summary>
     /// The current ranges of the device, supplied by the host. The editors list them in this order.
     /// </summary>
-    [Serializable]
     public class RangeItemSet
     {
         public List<RangeItem> RangeItemList { get; set; } = new List<RangeItem>();

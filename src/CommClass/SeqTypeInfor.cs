@@ -26,7 +26,7 @@ namespace ScheduleEditor.CommClass
             SetData();
         }
 
-        /// <summary>Sets the texts and extension for SeqType and SchMode in the current resource culture.</summary>
+        /// <summary>Sets the caption and extension for SeqType and SchMode in the current resource culture.</summary>
         public void SetData()
         {
             if (SeqType == eSeqType.Schedule)
@@ -39,8 +39,6 @@ namespace ScheduleEditor.CommClass
                 FileExtension = "." + SeqType.ToString().ToLower();
                 Caption = SeqType.ToString();
             }
-            SaveFileDlgCaption = string.Format(Resources.SaveFileDlgCaption, Caption);
-            SaveFileFilter = string.Format(Resources.FileDlgFilter, Caption, FileExtension);
         }
 
         /// <summary>The name proposed for a new file, e.g. "NewSchedule.cyc"; Save As places it in seStatic.schFolder.</summary>

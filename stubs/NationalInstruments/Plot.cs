@@ -48,19 +48,15 @@ namespace NationalInstruments.UI
         public string Format { get; private set; }
 
         /// <summary>
-        /// DateTime mode: a format starting with "E:" writes the value as elapsed seconds with the
-        /// TimeSpan format that follows, any other format writes it as seconds after 0001-01-01.
-        /// Automatic mode picks a short general number and does not read the format.
+        /// DateTime mode: the value is elapsed seconds, written with the TimeSpan format that
+        /// follows the format's "E:". Automatic mode picks a short general number and does not read
+        /// the format.
         /// </summary>
         public string FormatDouble(double value)
         {
             if (Mode == FormatStringMode.DateTime)
             {
-                if (Format.StartsWith("E:"))
-                {
-                    return TimeSpan.FromSeconds(value).ToString(Format.Substring(2), CultureInfo.CurrentCulture);
-                }
-                return DateTime.MinValue.AddSeconds(value).ToString(Format, CultureInfo.CurrentCulture);
+                return TimeSpan.FromSeconds(value).ToString(Format.Substring(2), CultureInfo.CurrentCulture);
             }
             return value.ToString("G5", CultureInfo.CurrentCulture);
         }
