@@ -6,14 +6,16 @@ namespace ScheduleEditor.Tests
 {
     public class ElectroanalyticalEditorTests
     {
-        [Fact]
-        public void CvWithScanRateZeroShowsItsMessageAndWritesNoFile()
+        [Theory]
+        [InlineData(eSeqType.CV, "s1TB_ScanRate", "0", "Scan rate should be greater than 0.")]
+        [InlineData(eSeqType.ECP, "s1TB_InitCurr", "20000", "[Init] error! : The input is out of range.")]
+        public void SaveShowsTheCheckMessageAndWritesNoFile(eSeqType type, string box, string value, string message)
         {
-            string path = Ui.TempFile("cv");
-            FormScheduleBase form = Ui.Editor(eSeqType.CV);
-            Ui.Type(form, "s1TB_ScanRate", "0");
+            string path = Ui.TempFile(type.ToString().ToLower());
+            FormScheduleBase form = Ui.Editor(type);
+            Ui.Type(form, box, value);
 
-            Assert.Contains("Scan rate", Assert.Single(Ui.Click(form, "btnSave", path)));
+            Assert.Equal(new[] { message }, Ui.Click(form, "btnSave", path));
 
             Assert.False(File.Exists(path));
             Ui.Close(form);

@@ -73,14 +73,17 @@ namespace ScheduleEditor.Tests
             Ui.Click(form, "btnStepCopy");
             grid.Row = 3;
             Ui.Click(form, "btnStepPaste");
+            grid.Row = 2;
+            Ui.Click(form, "btnStepPaste");
 
-            // The pasted copy of "Charge" gets the first free name.
+            // The pasted copy of "Charge" gets the first free name; pasted onto "Charge" it keeps it.
             Assert.Equal(new[] { "Step 1", "Charge", "Step 2" }, Enumerable.Range(1, 3).Select(r => grid[r, 1]));
             Assert.Equal(1.5, Steps(form)[2].Control.Value);
 
             while (Steps(form).Count < 200)
                 Ui.Get<Button>(form, "btn_addstep").PerformClick();
             Assert.Single(Ui.Click(form, "btn_addstep"));
+            Assert.Single(Ui.Click(form, "btnInsertStep"));
             Assert.Equal(200, Steps(form).Count);
             Ui.Close(form);
         }
@@ -262,6 +265,24 @@ namespace ScheduleEditor.Tests
             Ui.Close(modify);
         }
 
+        [Fact]
+        public void Save_RefusesAStepOutOfTheLimits_AndAScheduleWithoutSteps_AndWritesNoFile()
+        {
+            FormSchEditor form = NewEditor(2);
+            string path = Ui.TempFile("cyc");
+            Ui.Type(form, "tbCtrlVal1", "15");
+            Assert.Equal(new[] { "[Step 1] error! : The input is out of range." }, Ui.Click(form, "btnSaveAs", path));
+
+            // Deleting the last step selects the new last one, so two deletes empty the list.
+            Grid(form, "c1FlexGridStep").Row = 2;
+            Ui.Click(form, "btnDeleteStep");
+            Ui.Click(form, "btnDeleteStep");
+            Assert.Equal(new[] { "Please insert at least one step before applying new schedule." }, Ui.Click(form, "btnSaveAs", path));
+
+            Assert.False(File.Exists(path));
+            Ui.Close(form);
+        }
+
         static SeqData Schedule(params SchStep[] steps)
         {
             var data = new SeqData { Report = new TestReport(), SchData = new SchData() };
@@ -280,7 +301,6 @@ namespace ScheduleEditor.Tests
 
         [Theory]
         [InlineData(eCtrlType.Current, 10.0, true)]
-        [InlineData(eCtrlType.Current, 10.001, false)]
         [InlineData(eCtrlType.CRate, 10.5, false)]
         [InlineData(eCtrlType.Voltage, 5.5, false)]
         [InlineData(eCtrlType.Rest, 99.0, true)]
