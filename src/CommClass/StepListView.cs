@@ -345,7 +345,6 @@ namespace ScheduleEditor.CommClass
 
             CutOffConds conds = new CutOffConds(true);
             conds.CutOff1.Type = eCutoffType.Time;
-            conds.TurnStep = "Next Step";
             step.CutOffCondsList.Add(conds);
 
             // SchStep makes the five sampling conditions; row 0 is the time condition.

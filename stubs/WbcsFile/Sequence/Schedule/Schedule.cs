@@ -2,6 +2,7 @@
 // its callers in src/ (FormSchEditor, CutoffListView, the technique converters).
 using System;
 using System.Collections.Generic;
+using ScheduleEditor.CommClass;
 
 namespace WbcsFile.Sequence.Schedule
 {
@@ -74,7 +75,7 @@ namespace WbcsFile.Sequence.Schedule
     public class CutOffConds
     {
         public bool Fixed { get; private set; }
-        public string TurnStep { get; set; } = "Next Step";
+        public string TurnStep { get; set; } = seCommon.TurnStepString[0];
         public bool And2 { get; set; }
         public CutOff CutOff1 { get; set; } = new CutOff();
         public CutOff CutOff2 { get; set; } = new CutOff();

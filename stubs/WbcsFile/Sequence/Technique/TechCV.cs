@@ -33,7 +33,7 @@ namespace WbcsFile.Sequence.Technique
             TechConvert.AddQuiet(sd, t.QuietTime, t.InitPotential, t.InitOption, t.IRangeIndex);
             SchStep scan = TechConvert.MakeScan(sd, "Scan", eCtrlType.VScan, t.IRangeIndex, t.InitPotential, t.InitOption,
                 t.MidPotential, t.MidOption, t.FinalPotential, t.FinalOption, t.Segment, TechConvert.VoltsPerSecond(t.ScanRate));
-            TechConvert.SetSampling(scan, TechConvert.Seconds(t.SamplePeriod));
+            TechConvert.SetSampling(scan, TimeSpan.FromSeconds(t.SamplePeriod));
             TechConvert.AddCurrentLimit(scan, TechConvert.Amps(t.LimitCurrent));
             return sd;
         }

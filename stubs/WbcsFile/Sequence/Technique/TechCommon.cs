@@ -32,8 +32,6 @@ namespace WbcsFile.Sequence.Technique
     /// </summary>
     internal static class TechConvert
     {
-        public const string NextStep = "Next Step";
-
         /// <summary>A current the corrosion and electroanalytical forms take in mA, in A.</summary>
         public static double Amps(double milliamps)
         {
@@ -116,14 +114,14 @@ namespace WbcsFile.Sequence.Technique
             double final, eRefOption finalOption, double rate, double samplePeriod)
         {
             SchStep step = MakeScan(sd, name, eCtrlType.VScan, iRange, init, initOption, final, finalOption, init, initOption, 1, rate);
-            SetSampling(step, Seconds(samplePeriod));
+            SetSampling(step, TimeSpan.FromSeconds(samplePeriod));
             return step;
         }
 
         /// <summary>Adds an OR row "CutOff1 condition value"; the first row of a step is its fixed row.</summary>
         public static CutOffConds AddCutoff(SchStep step, eCutoffType type, eCondition condition, double value)
         {
-            CutOffConds conds = new CutOffConds(step.CutOffCondsList.Count == 0) { TurnStep = NextStep };
+            CutOffConds conds = new CutOffConds(step.CutOffCondsList.Count == 0);
             conds.CutOff1.Type = type;
             conds.CutOff1.Condition = condition;
             conds.CutOff1.Value = value;
@@ -165,12 +163,6 @@ namespace WbcsFile.Sequence.Technique
         {
             step.SampCondList[0].Enable = true;
             step.SampCondList[0].TimeValue = period;
-        }
-
-        /// <summary>A sample period given as a number of seconds.</summary>
-        public static TimeSpan Seconds(double seconds)
-        {
-            return TimeSpan.FromSeconds(seconds);
         }
 
         /// <summary>

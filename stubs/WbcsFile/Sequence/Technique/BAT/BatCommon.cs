@@ -1,6 +1,7 @@
 // Stand-in for the maker's WbcsFile technique classes (not available): the battery enums and the
 // step builders the energy techniques share, written from the callers in src/TechForm/Energy/.
 using System;
+using ScheduleEditor.CommClass;
 using WbcsFile.Sequence.Schedule;
 
 namespace WbcsFile.Sequence.Technique.BAT
@@ -28,7 +29,7 @@ namespace WbcsFile.Sequence.Technique.BAT
     internal static class BatConvert
     {
         /// <summary>The turn-step entry that ends the test.</summary>
-        public const string End = "End";
+        public static readonly string End = seCommon.TurnStepString[3];
 
         public static SchData NewSchData()
         {
@@ -42,11 +43,9 @@ namespace WbcsFile.Sequence.Technique.BAT
         }
 
         /// <summary>Adds a potential cutoff in the direction the step drives the potential.</summary>
-        public static CutOffConds AddVoltageCutoff(SchStep step, double volt, int direction, string turnStep)
+        public static CutOffConds AddVoltageCutoff(SchStep step, double volt, int direction)
         {
-            CutOffConds conds = TechConvert.AddCutoff(step, eCutoffType.V, direction < 0 ? eCondition.LessThan : eCondition.GreaterOrEqual, volt);
-            conds.TurnStep = turnStep;
-            return conds;
+            return TechConvert.AddCutoff(step, eCutoffType.V, direction < 0 ? eCondition.LessThan : eCondition.GreaterOrEqual, volt);
         }
 
         /// <summary>Adds a row "|Δquantity| below value within deltaT" (DeltaTime: potential, DeltaTime2: current).</summary>
@@ -83,7 +82,7 @@ namespace WbcsFile.Sequence.Technique.BAT
             double final, eRefOption finalOption, double step, double rate)
         {
             SchStep s = TechConvert.MakeScan(sd, "Staircase", type, iRange, init, initOption, final, finalOption, init, initOption, 1, step);
-            TimeSpan dwell = rate == 0 ? TimeSpan.Zero : TechConvert.Seconds(Math.Abs(step / rate));
+            TimeSpan dwell = rate == 0 ? TimeSpan.Zero : TimeSpan.FromSeconds(Math.Abs(step / rate));
             s.CutOffCondsList[0].CutOff1.TimeValue = dwell;
             TechConvert.SetSampling(s, dwell);
             return s;

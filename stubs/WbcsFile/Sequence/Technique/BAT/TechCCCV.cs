@@ -2,6 +2,7 @@
 // technique and its cycle parts, written from its caller src/TechForm/Energy/FormCCCVTest.cs.
 using System;
 using System.Collections.Generic;
+using ScheduleEditor.CommClass;
 using WbcsFile.Sequence.Schedule;
 
 namespace WbcsFile.Sequence.Technique.BAT
@@ -78,7 +79,7 @@ namespace WbcsFile.Sequence.Technique.BAT
             }
             else if (hold)
             {
-                BatConvert.AddVoltageCutoff(step, half.LimitVolt, dir, TechConvert.NextStep);
+                BatConvert.AddVoltageCutoff(step, half.LimitVolt, dir);
             }
             if (half.LimitTimeEnable)
             {
@@ -86,7 +87,7 @@ namespace WbcsFile.Sequence.Technique.BAT
             }
             if (half.CutoffVEnable)
             {
-                BatConvert.AddVoltageCutoff(step, half.CutoffV, dir, TechConvert.NextStep);
+                BatConvert.AddVoltageCutoff(step, half.CutoffV, dir);
             }
             if (half.LimitCapEnable)
             {
@@ -129,8 +130,6 @@ namespace WbcsFile.Sequence.Technique.BAT
     [Serializable]
     public class BatCharge
     {
-        private static readonly string[,] TypeText = { { "CC", "A" }, { "C-Rate", "C" }, { "CP", "W" } };
-
         /// <summary>True for the charge half, which always has its CV phase.</summary>
         public bool Charge { get; private set; }
         public eChargeType ChargeType { get; set; }
@@ -164,10 +163,10 @@ namespace WbcsFile.Sequence.Technique.BAT
         /// <summary>The grid summary, e.g. "CC 1A, CV 4.2V/0.05A, t 01:00:00, Rest 00:10:00".</summary>
         public override string ToString()
         {
-            List<string> parts = new List<string> { string.Format("{0} {1}{2}", TypeText[(int)ChargeType, 0], Value, TypeText[(int)ChargeType, 1]) };
+            List<string> parts = new List<string> { string.Format("{0} {1}{2}", seCommon.ChargeTypeString[(int)ChargeType, 0], Value, seCommon.ChargeTypeString[(int)ChargeType, 1]) };
             if (Charge || LimitVoltEnable)
             {
-                parts.Add(string.Format("CV {0}V/{1}{2}", LimitVolt, Limit, LimitType == eLimitType.Ratio ? "C" : "A"));
+                parts.Add(string.Format("CV {0}V/{1}{2}", LimitVolt, Limit, seCommon.LimitTypeString[(int)LimitType]));
             }
             if (LimitTimeEnable)
             {

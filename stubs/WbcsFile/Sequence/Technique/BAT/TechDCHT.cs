@@ -42,7 +42,7 @@ namespace WbcsFile.Sequence.Technique.BAT
             }
             if (t.CutoffVoltEnable)
             {
-                BatConvert.AddVoltageCutoff(step, t.CutoffVolt, dir, TechConvert.NextStep);
+                BatConvert.AddVoltageCutoff(step, t.CutoffVolt, dir);
             }
             BatConvert.EnsureCutoff(step);
             for (int i = 0; i < t.SamplingCondList.Count && i < step.SampCondList.Count; i++)

@@ -73,7 +73,7 @@ namespace WbcsFile.Sequence.Technique.BAT
             }
             else
             {
-                BatConvert.AddVoltageCutoff(pulse, limit, dir, BatConvert.End);
+                BatConvert.AddVoltageCutoff(pulse, limit, dir).TurnStep = BatConvert.End;
             }
             TechConvert.SetSampling(pulse, t.SamplePeriod);
             BatConvert.AddRelax(sd, "Relax", t.RestLimitType == eRestLimitType.Time, t.RestLimitTime, t.RestLimitDeltaV,

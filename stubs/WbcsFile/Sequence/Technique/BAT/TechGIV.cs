@@ -26,7 +26,7 @@ namespace WbcsFile.Sequence.Technique.BAT
             step.Control.Option = eRefOption.Current;
             if (t.EnableLimitV)
             {
-                BatConvert.AddVoltageCutoff(step, t.LimitV, t.FinalCurrent < t.InitCurrent ? -1 : 1, BatConvert.End);
+                BatConvert.AddVoltageCutoff(step, t.LimitV, t.FinalCurrent < t.InitCurrent ? -1 : 1).TurnStep = BatConvert.End;
             }
             return sd;
         }

@@ -19,8 +19,8 @@ namespace WbcsFile.Sequence.Technique.BAT
             DeltaV = 1,
         }
 
-        /// <summary>The rest limit labels, one per eRestLimitType value in order.</summary>
-        public static readonly string[] RestLimitTypeStrings = { "Time(s)", "|dV/dt|(V/s)" };
+        /// <summary>TechGITT's rest limit labels, which follow the same order.</summary>
+        public static readonly string[] RestLimitTypeStrings = TechGITT.RestLimitTypeStrings;
 
         public InitialDelay InitialDelay { get; set; } = new InitialDelay();
         public double InitPotential { get; set; } = 3.0;

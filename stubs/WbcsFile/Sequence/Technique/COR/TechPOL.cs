@@ -1,31 +1,18 @@
 // Stand-in for the maker's WbcsFile technique classes (not available): the linear polarisation
 // technique, written from its caller src/TechForm/Corrosion/FormPOLTest.cs.
 using System;
-using WbcsFile.Sequence.Schedule;
 
 namespace WbcsFile.Sequence.Technique.COR
 {
-    /// <summary>Linear polarisation: one small potential sweep from InitPotential to FinalPotential at ScanRate.</summary>
+    /// <summary>Linear polarisation: the potentiodynamic sweep, small and against the sense electrode.</summary>
     [Serializable]
-    public class TechPOL
+    public class TechPOL : TechPDN
     {
-        public InitialDelay InitialDelay { get; set; } = new InitialDelay();
-        public double InitPotential { get; set; } = -0.02;
-        public eRefOption InitOption { get; set; } = eRefOption.SENSE;
-        public double FinalPotential { get; set; } = 0.02;
-        public eRefOption FinalOption { get; set; } = eRefOption.SENSE;
-        public double ScanRate { get; set; } = 1;
-        /// <summary>Seconds between samples.</summary>
-        public double SamplePeriod { get; set; } = 1;
-        public int IRangeIndex { get; set; }
-
-        public static SchData ConvertToSchData(TechPOL t)
+        public TechPOL()
         {
-            SchData sd = TechConvert.NewSchData();
-            TechConvert.AddDelay(sd, t.InitialDelay);
-            TechConvert.AddSweep(sd, "Scan", t.IRangeIndex, t.InitPotential, t.InitOption, t.FinalPotential, t.FinalOption,
-                TechConvert.VoltsPerSecond(t.ScanRate), t.SamplePeriod);
-            return sd;
+            InitPotential = -0.02;
+            FinalPotential = 0.02;
+            InitOption = FinalOption = eRefOption.SENSE;
         }
     }
 }

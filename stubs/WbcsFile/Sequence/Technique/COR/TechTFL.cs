@@ -1,31 +1,17 @@
 // Stand-in for the maker's WbcsFile technique classes (not available): the Tafel
 // technique, written from its caller src/TechForm/Corrosion/FormTFLTest.cs.
 using System;
-using WbcsFile.Sequence.Schedule;
 
 namespace WbcsFile.Sequence.Technique.COR
 {
-    /// <summary>Tafel plot: one slow potential sweep from InitPotential to FinalPotential at ScanRate.</summary>
+    /// <summary>Tafel plot: the potentiodynamic sweep, ±0.25 V against the OCP.</summary>
     [Serializable]
-    public class TechTFL
+    public class TechTFL : TechPDN
     {
-        public InitialDelay InitialDelay { get; set; } = new InitialDelay();
-        public double InitPotential { get; set; } = -0.25;
-        public eRefOption InitOption { get; set; } = eRefOption.OCP;
-        public double FinalPotential { get; set; } = 0.25;
-        public eRefOption FinalOption { get; set; } = eRefOption.OCP;
-        public double ScanRate { get; set; } = 1;
-        /// <summary>Seconds between samples.</summary>
-        public double SamplePeriod { get; set; } = 1;
-        public int IRangeIndex { get; set; }
-
-        public static SchData ConvertToSchData(TechTFL t)
+        public TechTFL()
         {
-            SchData sd = TechConvert.NewSchData();
-            TechConvert.AddDelay(sd, t.InitialDelay);
-            TechConvert.AddSweep(sd, "Scan", t.IRangeIndex, t.InitPotential, t.InitOption, t.FinalPotential, t.FinalOption,
-                TechConvert.VoltsPerSecond(t.ScanRate), t.SamplePeriod);
-            return sd;
+            FinalPotential = 0.25;
+            InitOption = FinalOption = eRefOption.OCP;
         }
     }
 }
