@@ -1151,7 +1151,7 @@ namespace ScheduleEditor.CommClass
             // Only the type is stored here. The dependent controls are rebuilt in
             // cbType1_SelectedIndexChanged.
             conds.CutOff1.Type = ((CutOffItem.CutoffItem)comboBox.SelectedItem).Type;
-            // Mono raises SelectedIndexChanged before this event, so the rebuild runs again here.
+            // Mono raises SelectedIndexChanged first, so this and cbType2's handler rebuild again.
             cbType1_SelectedIndexChanged(sender, e);
 
             if (UpdateStep != null)

@@ -11,7 +11,7 @@ namespace ScheduleEditor.CtrlTypeItem
     /// <summary>A set value with an optional increment (Value2, editable while the tag is checked).</summary>
     public class CtrlTypeSetValue : CtrlTypeBase
     {
-        readonly string Name;
+        string Name;
 
         public CtrlTypeSetValue(eCtrlType type, string name, string unit, bool tag)
         {
@@ -22,10 +22,10 @@ namespace ScheduleEditor.CtrlTypeItem
             _Value1Text = name;
             _Value1Unit = unit;
             _Value2 = tag;
-            _Value2Text = Resources.Inc;
+            _Value2Text = "Inc";
             _Value2Unit = unit;
             _IRange = true;
-            _IRangeText = Resources.I_Range;
+            _IRangeText = "I Range";
             _Loop = true;
             _Sampling = true;
         }
@@ -99,7 +99,7 @@ namespace ScheduleEditor.CtrlTypeItem
     /// </summary>
     public class CtrlTypeScan : CtrlTypeBase
     {
-        readonly string Name;
+        string Name;
 
         public CtrlTypeScan(eCtrlType type, string name, bool voltage, bool scan)
         {
@@ -108,10 +108,9 @@ namespace ScheduleEditor.CtrlTypeItem
             string unit = voltage ? "V" : "A";
             object[] options = voltage ? new object[] { eRefOption.Setting, eRefOption.Measure } : null;
             _Value1 = _Value2 = _Value3 = true;
-            // The current labels are written here: the resources name them in mA, the values are in A.
-            _Value1Text = voltage ? Resources.Init_V : "Initial I";
-            _Value2Text = voltage ? Resources.Mid_V : "Middle I";
-            _Value3Text = voltage ? Resources.Final_V : "Final I";
+            _Value1Text = voltage ? "Initial V" : "Initial I";
+            _Value2Text = voltage ? "Middle V" : "Middle I";
+            _Value3Text = voltage ? "Final V" : "Final I";
             _Value1Unit = _Value2Unit = _Value3Unit = unit;
             _Option1 = _Option2 = _Option3 = voltage;
             _Option1Type = options;
@@ -121,9 +120,9 @@ namespace ScheduleEditor.CtrlTypeItem
             _Value4Text = scan ? "Scan rate" : "Step";
             _Value4Unit = scan ? unit + "/s" : unit;
             _Value5 = true;
-            _Value5Text = Resources.Segment;
+            _Value5Text = "No";
             _IRange = true;
-            _IRangeText = Resources.I_Range;
+            _IRangeText = "I Range";
             _Loop = true;
             _Sampling = scan;
         }
@@ -133,11 +132,13 @@ namespace ScheduleEditor.CtrlTypeItem
             return Name;
         }
 
-        public override string GetValue1Text() { return (string)_Value1Text; }
-        public override string GetValue2Text() { return _Value2Text; }
-        public override string GetValue3Text() { return _Value3Text; }
+        // Voltage modes (those with options) take the resource labels; current modes keep the fixed
+        // texts, as the resources name them in mA while the values are in A.
+        public override string GetValue1Text() { return _Option1 ? Resources.Init_V : (string)_Value1Text; }
+        public override string GetValue2Text() { return _Option2 ? Resources.Mid_V : _Value2Text; }
+        public override string GetValue3Text() { return _Option3 ? Resources.Final_V : _Value3Text; }
         public override string GetValue4Text() { return _Value4Text; }
-        public override string GetValue5Text() { return _Value5Text; }
+        public override string GetValue5Text() { return Resources.Segment; }
         public override string GetIRangeText() { return Resources.I_Range; }
     }
 
@@ -163,6 +164,8 @@ namespace ScheduleEditor.CtrlTypeItem
 
     public class CtrlTypeRest : CtrlTypeBase
     {
+        string Name = "Rest";
+
         public CtrlTypeRest()
         {
             _Type = eCtrlType.Rest;
@@ -172,13 +175,15 @@ namespace ScheduleEditor.CtrlTypeItem
 
         public override string ToString()
         {
-            return "Rest";
+            return Name;
         }
     }
 
     /// <summary>A voltage condition step with its reference option.</summary>
     public class CtrlTypeCNDV : CtrlTypeBase
     {
+        string Name = "CNDV";
+
         public CtrlTypeCNDV()
         {
             _Type = eCtrlType.CNDV;
@@ -188,13 +193,13 @@ namespace ScheduleEditor.CtrlTypeItem
             _Option1 = true;
             _Option1Type = new object[] { eRefOption.Setting, eRefOption.Measure };
             _IRange = true;
-            _IRangeText = Resources.I_Range;
+            _IRangeText = "I Range";
             _Loop = true;
         }
 
         public override string ToString()
         {
-            return "CNDV";
+            return Name;
         }
 
         public override string GetValue1Text() { return Resources.Value; }
@@ -204,14 +209,14 @@ namespace ScheduleEditor.CtrlTypeItem
     /// <summary>Cycle and Loop repeat the steps before them; the count is the segment box.</summary>
     public class CtrlTypeRepeat : CtrlTypeBase
     {
-        readonly string Name;
+        string Name;
 
-        public CtrlTypeRepeat(eCtrlType type, string name, string countText)
+        public CtrlTypeRepeat(eCtrlType type, string name)
         {
             Name = name;
             _Type = type;
             _Value5 = true;
-            _Value5Text = countText;
+            _Value5Text = "No";
         }
 
         public override string ToString()
@@ -219,40 +224,42 @@ namespace ScheduleEditor.CtrlTypeItem
             return Name;
         }
 
-        public override string GetValue5Text() { return _Value5Text; }
+        public override string GetValue5Text() { return _Type == eCtrlType.Cycle ? Resources.Cycle_No : Resources.Loop_No; }
     }
 
     public class CtrlTypeCycle : CtrlTypeRepeat
     {
-        public CtrlTypeCycle() : base(eCtrlType.Cycle, "Cycle", Resources.Cycle_No) { }
+        public CtrlTypeCycle() : base(eCtrlType.Cycle, "Cycle") { }
     }
 
     public class CtrlTypeLoop : CtrlTypeRepeat
     {
-        public CtrlTypeLoop() : base(eCtrlType.Loop, "Loop", Resources.Loop_No) { }
+        public CtrlTypeLoop() : base(eCtrlType.Loop, "Loop") { }
     }
 
     /// <summary>A dynamic current profile: offset current and amplitude over a number of segments.</summary>
     public class CtrlTypeMemory : CtrlTypeBase
     {
+        string Name = "Memory";
+
         public CtrlTypeMemory()
         {
             _Type = eCtrlType.Dynamic;
             _Value1 = _Value2 = true;
-            _Value1Text = Resources.Ioffset;
-            _Value2Text = Resources.Amplitude;
+            _Value1Text = "Ioffset";
+            _Value2Text = "Amplitude";
             _Value1Unit = _Value2Unit = "A";
             _Value5 = true;
-            _Value5Text = Resources.Segment;
+            _Value5Text = "No";
             _IRange = true;
-            _IRangeText = Resources.I_Range;
+            _IRangeText = "I Range";
             _Loop = true;
             _Sampling = true;
         }
 
         public override string ToString()
         {
-            return "Memory";
+            return Name;
         }
 
         public override string GetValue1Text() { return Resources.Ioffset; }
@@ -264,22 +271,24 @@ namespace ScheduleEditor.CtrlTypeItem
     /// <summary>A DC internal-resistance pulse: the pulse current and its count.</summary>
     public class CtrlTypeIR : CtrlTypeBase
     {
+        string Name = "IR";
+
         public CtrlTypeIR()
         {
             _Type = eCtrlType.IR;
             _Value1 = true;
-            _Value1Text = Resources.StepCurr;
+            _Value1Text = "ΔI";
             _Value1Unit = "A";
             _Value5 = true;
-            _Value5Text = Resources.PulseNo;
+            _Value5Text = "No";
             _IRange = true;
-            _IRangeText = Resources.I_Range;
+            _IRangeText = "I Range";
             _Sampling = true;
         }
 
         public override string ToString()
         {
-            return "IR";
+            return Name;
         }
 
         public override string GetValue1Text() { return Resources.StepCurr; }

@@ -1,6 +1,5 @@
 // Stand-in for the maker's CommonLib library (not available): CoCulture, CoSerialize,
 // CoStringFilter, CoFile and CoStringSymbol, written from the callers in src/.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
@@ -81,10 +80,10 @@ namespace CommonLib
     public static class CoStringFilter
     {
         /// <summary>
-        /// Parses a list such as "1-3, 5" into 1, 2, 3, 5, ascending and without repeats. A range
-        /// may be given either way round ("3-1"). Parts that are not a number or a range are
-        /// skipped, so text with no valid part gives an empty list, never null: the callers pass
-        /// the result on as the channel list, and null there means all channels.
+        /// Parses a list such as "1-3, 5" into 1, 2, 3, 5, ascending and without repeats. Parts
+        /// that are not a number or a range are skipped, so text with no valid part gives an empty
+        /// list, never null: the callers pass the result on as the channel list, and null there
+        /// means all channels.
         /// </summary>
         public static List<int> GetFilterIndexListII(string text)
         {
@@ -101,9 +100,9 @@ namespace CommonLib
                     && int.TryParse(bounds[0].Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out first)
                     && int.TryParse(bounds[1].Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out last))
                 {
-                    for (long i = Math.Min(first, last); i <= Math.Max(first, last); i++)
+                    for (int i = first; i <= last; i++)
                     {
-                        indices.Add((int)i);
+                        indices.Add(i);
                     }
                 }
             }

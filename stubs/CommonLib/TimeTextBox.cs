@@ -10,8 +10,7 @@ namespace CommonLib
     /// show "h:mm:ss" (total hours, with ".fff" only when there are milliseconds). Any of them
     /// accepts "s", "m:s" or "h:m:s". UnitTime above 0 rounds a typed value to a multiple of that
     /// many seconds. Typed text is read when the box is left or Enter is pressed; text that does
-    /// not parse is replaced by the previous value. ValueChanged reports edits by the user only:
-    /// FormSchEditor sets tbSampValue0.Value before the Tag its handler unboxes.
+    /// not parse is replaced by the previous value. ValueChanged reports edits by the user only.
     /// </summary>
     public class TimeTextBox : ValueTextBox
     {
