@@ -132,8 +132,7 @@ namespace ScheduleEditor.CtrlTypeItem
             return Name;
         }
 
-        // Voltage modes (those with options) take the resource labels; current modes keep the fixed
-        // texts, as the resources name them in mA while the values are in A.
+        // Current modes show the fixed texts: the resources name them in mA, the values are in A.
         public override string GetValue1Text() { return _Option1 ? Resources.Init_V : (string)_Value1Text; }
         public override string GetValue2Text() { return _Option2 ? Resources.Mid_V : _Value2Text; }
         public override string GetValue3Text() { return _Option3 ? Resources.Final_V : _Value3Text; }
