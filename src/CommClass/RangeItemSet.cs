@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace ScheduleEditor.CommClass
@@ -15,7 +14,6 @@ namespace ScheduleEditor.CommClass
     /// One current range. Index is the device's range id (not a list position), Value the range
     /// size in A, and the name is what the combo boxes show.
     /// </summary>
-    [Serializable]
     public class RangeItem
     {
         public int Index { get; private set; }
