@@ -101,6 +101,8 @@ namespace ScheduleEditor
         {
             InitializeComponent();
 
+            _batCyclerMode = batCyclerMode;
+
             UpdateC1FlexGrid();
 
             _StepListView = new StepListView(c1FlexGridStep, _rangeItemSet);
@@ -186,6 +188,8 @@ namespace ScheduleEditor
             : base(batCyclerMode, langidx, ch, rngitemset, seqDataSet, datafile, schfile, openMode, connected)
         {
             InitializeComponent();
+
+            _batCyclerMode = batCyclerMode;
 
             SetLanguage(_languageIndex, connected);
 
@@ -906,8 +910,8 @@ namespace ScheduleEditor
                             eRefOption midoption = seqData.SchData.SchStepList[i].Control.Option2;
                             eRefOption finaloption = (eRefOption)seqData.SchData.SchStepList[i].Control.Option3;
 
-                            double cmax = seqData.Report.CurrentMax;
-                            double cmin = seqData.Report.CurrentMin;
+                            double cmax = seqData.Report.VoltageMax;
+                            double cmin = seqData.Report.VoltageMin;
 
                             // Middle and final may not be identical when they also share the same
                             // reference option. The same number with different options is allowed.
@@ -966,8 +970,8 @@ namespace ScheduleEditor
                             eRefOption midoption = seqData.SchData.SchStepList[i].Control.Option2;
                             eRefOption finaloption = (eRefOption)seqData.SchData.SchStepList[i].Control.Option3;
 
-                            double cmax = seqData.Report.CurrentMax;
-                            double cmin = seqData.Report.CurrentMin;
+                            double cmax = seqData.Report.VoltageMax;
+                            double cmin = seqData.Report.VoltageMin;
 
                             // The same middle/final rule as CStepV applies here. VScan has no rule
                             // against three equal values.
@@ -1975,7 +1979,9 @@ namespace ScheduleEditor
         {
             // The test info dialog opens read-only in Viewing mode.
             FormTestInfo form = new FormTestInfo(_TestReport, _languageIndex, _batCyclerMode, _openMode == eOpenMode.Viewing);
-            form.ShowDialog();
+            if(form.ShowDialog() == DialogResult.OK)
+                Changed(true);
+            form.Dispose();
         }
 
         private void TextBox_Enter(object sender, EventArgs e)
@@ -2560,7 +2566,10 @@ namespace ScheduleEditor
             if(step.Control.Tag == false)
                 step.Control.Value2 = 0;
 
-            _StepListView.UpdateStep();
+            if(_StepListView.UpdateStep())
+            {
+                Changed(true);
+            }
         }
 
         private void chkReadOcp_Click(object sender, EventArgs e)

@@ -228,7 +228,7 @@ namespace ScheduleEditor
 						// file에 저장한다.
 						if (SeqDataSet.Save(FileName, seqDataSet) == false)
 						{
-							MessageBox.Show(_lastErrMsg, seStatic.msgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							MessageBox.Show(string.Format("[{0}] : {1}", FileName, Resources.Save_Error), seStatic.msgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
 						else
 						{
@@ -314,8 +314,9 @@ namespace ScheduleEditor
 					SaveAs(sender, _schFileName, sti);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(string.Format("[{0}] : {1}", ex.Message, Resources.Save_Error), seStatic.msgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -356,6 +357,7 @@ namespace ScheduleEditor
 				_seqTypeInfor = sti;
 				SaveFileProc(sender);
 			}
+			sfd.Dispose();
 		}
 
 		protected virtual void InitControl()
@@ -560,6 +562,7 @@ namespace ScheduleEditor
 			{
 				Changed();
 			}
+			frmTestInfo.Dispose();
 		}
 
 		private void btnLoad_Click(object sender, EventArgs e)
@@ -588,6 +591,7 @@ namespace ScheduleEditor
 					MessageBox.Show(string.Format("Invalid {0} test file", _seqTypeInfor.Caption), seStatic.msgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
+			openFileDialog.Dispose();
 		}
 
 		private void Radio_CheckedChanged(object sender, EventArgs e)

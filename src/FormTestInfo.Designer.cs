@@ -186,7 +186,6 @@ namespace ScheduleEditor
             // btn_save
             // 
             resources.ApplyResources(this.btn_save, "btn_save");
-            this.btn_save.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btn_save.Name = "btn_save";
             this.btn_save.UseVisualStyleBackColor = true;
             this.btn_save.Click += new System.EventHandler(this.btn_save_Click);

@@ -133,10 +133,12 @@ namespace ScheduleEditor
         /// <summary>
         /// Description : program save info
         /// </summary>
-        private void Save()
+        private bool Save()
         {
             try
             {
+                    // int.Parse throws on empty or non-numeric text, before any field is written.
+                    int skipCount = int.Parse(text_skip.Text);
                     // This must divide by the same factor Read multiplied by, or the capacity
                     // changes on every save: 2500 mAh / 1000 = 2.5, 9000 C / 3600 = 2.5.
                     double cellCapa = (seStatic.unitQ == 0) ? text_CellCapacity.Value / 1000 : text_CellCapacity.Value / 3600;
@@ -149,9 +151,7 @@ namespace ScheduleEditor
                     _TestReport.CellCapacity = cellCapa;
                     _TestReport.ElectrodeArea = text_ElectroadArea.Value;
                     _TestReport.Memo = rich_Memo.Text;
-                    // int.Parse throws on empty or non-numeric text. Fields assigned above keep
-                    // their new values, and the fields below are not written.
-                    _TestReport.SkipCount = int.Parse(text_skip.Text);
+                    _TestReport.SkipCount = skipCount;
                     _TestReport.CurrentMin = text_MinCurrent.Value;
                     _TestReport.VoltageMin = text_MinVoltage.Value;
                     _TestReport.TempMin = text_MinTemp.Value;
@@ -187,7 +187,9 @@ namespace ScheduleEditor
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Scheduleeditor_TestInfo.cs_Save()_" + ex.ToString(), seStatic.msgBoxCaption);
+                return false;
             }
+            return true;
         }
 
         #region ------------- control event function
@@ -198,7 +200,10 @@ namespace ScheduleEditor
         /// <param name="e"></param>
         private void btn_save_Click(object sender, EventArgs e)
         {
-            Save();
+            // A failed save keeps the dialog open with the edits; a saved one closes with OK.
+            if (!Save())
+                return;
+            this.DialogResult = DialogResult.OK;
 
             this.Close();
         }

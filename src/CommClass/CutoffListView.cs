@@ -137,6 +137,8 @@ namespace ScheduleEditor.CommClass
             _StepList = stepList;
             // Old controls and dictionary entries are dropped before their rows. This way no
             // control from the previous step stays over the new rows.
+            foreach (List<HostedControl> ctrlList in _RowCtrlDict.Values)
+                ctrlList.ForEach(x => x.Dispose());
             _CutoffListGrid.Controls.Clear();
             _RowCtrlDict.Clear();
             // Suspends grid redraw while the rows are rebuilt, so no half-built state is painted.
@@ -162,14 +164,14 @@ namespace ScheduleEditor.CommClass
         {
             ComboBox combo = (ComboBox)sender;
 
-            // A combo with no selection returns here, so its item list is not refreshed.
-            if (combo.SelectedItem == null)
-                return;
-
             String item = (String)combo.SelectedItem;
 
             combo.Items.Clear();
             combo.Items.AddRange(GetTurnStepList().ToArray());
+
+            // A combo with no selection keeps none, with its items refreshed all the same.
+            if (item == null)
+                return;
 
             if (combo.Items.Contains(item))
             {
@@ -185,9 +187,9 @@ namespace ScheduleEditor.CommClass
 
         /// <summary>
         /// Each item's Index must equal the int value of its eCutoffType. Rows select their item
-        /// with x.Index == (int)Type, and First() throws when nothing matches. Keep the Add order
-        /// in step with the enum values. This order is also the order shown in both type
-        /// drop-downs.
+        /// with x.Index == (int)Type; a loaded row whose type has no item, such as VUnder in cycler
+        /// mode, shows an empty type combo. Keep the Add order in step with the enum values. This
+        /// order is also the order shown in both type drop-downs.
         /// </summary>
         List<CutOffItem.CutoffItem> SetCutoffItem(bool unitQ)
         {
@@ -537,7 +539,7 @@ namespace ScheduleEditor.CommClass
             cbType1.GotFocus += new System.EventHandler(this.ComboBox_GotFocus);
             cbType1.SelectedIndexChanged += new System.EventHandler(this.cbType1_SelectedIndexChanged);
             cbType1.SelectionChangeCommitted += new System.EventHandler(this.cbType1_SelectionChangeCommitted);
-            cbType1.SelectedItem = _cutoffItemList.Where(x => x.Index == (int)conds.CutOff1.Type).First();
+            cbType1.SelectedItem = _cutoffItemList.Where(x => x.Index == (int)conds.CutOff1.Type).FirstOrDefault();
 
             // 条件２の＞＜ボタン
             Button btnCond2 = new Button();
@@ -593,7 +595,7 @@ namespace ScheduleEditor.CommClass
             cbType2.GotFocus += new System.EventHandler(this.ComboBox_GotFocus);
             cbType2.SelectedIndexChanged += new System.EventHandler(this.cbType2_SelectedIndexChanged);
             cbType2.SelectionChangeCommitted += new System.EventHandler(this.cbType2_SelectionChangeCommitted);
-            cbType2.SelectedItem = _cutoffItemList.Where(x => x.Index == (int)conds.CutOff2.Type).First();
+            cbType2.SelectedItem = _cutoffItemList.Where(x => x.Index == (int)conds.CutOff2.Type).FirstOrDefault();
 
             CheckBox chkAnd2 = new CheckBox();
             chkAnd2.Visible = false;
@@ -806,6 +808,7 @@ namespace ScheduleEditor.CommClass
             List<HostedControl> ctrlList = _RowCtrlDict[_CutoffListGrid.Rows[_CutoffListGrid.Row]];
             for (int i = 0; i < ctrlList.Count; i++)
             {
+                ctrlList[i].Dispose();
                 _CutoffListGrid.Controls.Remove(ctrlList[i]._Ctrl);
             }
             _RowCtrlDict.Remove(_CutoffListGrid.Rows[_CutoffListGrid.Row]);

@@ -31,6 +31,19 @@ namespace ScheduleEditor.CommClass
             _Grid.Controls.Add(_Ctrl);
         }
 
+        /// <summary>
+        /// Disposes the control and the font the owner gave it; a font taken from the grid stays.
+        /// Called while the control is still on the grid, which it also leaves.
+        /// </summary>
+        public void Dispose()
+        {
+            Font font = _Ctrl.Font;
+            bool ownFont = font != _Grid.Font;
+            _Ctrl.Dispose();
+            if (ownFont)
+                font.Dispose();
+        }
+
         public void UpdatePosition()
         {
             // A removed row or column has Index -1.

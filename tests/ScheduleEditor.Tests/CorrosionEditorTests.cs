@@ -66,6 +66,8 @@ namespace ScheduleEditor.Tests
         public void POT_SaveWritesTheHoldsWithAPotentialVsOcp()
         {
             var form = Ui.Editor(eSeqType.POT);
+            // A new schedule starts marked unsaved.
+            Assert.EndsWith("~*", form.Text);
             Ui.Get<ComboBox>(form, "comboInitPotOption").SelectedItem = eRefOption.OCP;
             SeqData data = Ui.SaveThroughForm(form, eSeqType.POT, "s1TB_InitPot", "-0.2", "s1TB_LimitI", "0.5");
 
@@ -190,6 +192,19 @@ namespace ScheduleEditor.Tests
             Ui.Close(tfl);
 
             Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void AnErrorWhileSavingIsShownAndWritesNoFile()
+        {
+            string path = Ui.TempFile("gal");
+            var form = Ui.Editor(eSeqType.GAL);
+            form.CheckSchFile += (s, e) => { throw new IOException("The disk is full."); };
+
+            Assert.Contains("The disk is full.", Assert.Single(Ui.Click(form, "btnSave", path)));
+
+            Assert.False(File.Exists(path));
+            Ui.Close(form);
         }
 
         [Fact]

@@ -1,5 +1,11 @@
 using System.IO;
+using System.Windows.Forms;
+using CommonLib;
+using ScheduleEditor.CommClass;
+using ScheduleEditor.TechForm.Electroanalytical;
 using WbcsFile.Sequence;
+using WbcsFile.Sequence.Schedule;
+using WbcsFile.Sequence.Technique.EAS;
 using Xunit;
 
 namespace ScheduleEditor.Tests
@@ -18,6 +24,23 @@ namespace ScheduleEditor.Tests
             Assert.Equal(new[] { message }, Ui.Click(form, "btnSave", path));
 
             Assert.False(File.Exists(path));
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void EccOpenedUnchanged_IsMarkedChangedByANewDepositionReference()
+        {
+            var tech = new TechECC();
+            tech.Deposition.Enable = true;
+            var report = new TestReport();
+            seCommon.InitTestReport(report);
+            var data = new SeqData { Type = eSeqType.ECC, Report = report, TechData = tech, SchData = TechECC.ConvertToSchData(tech) };
+            var form = Ui.Host(new FormECCTest(false, "a.ecc", "a.ecc", data, 0, Ui.Ranges(), true, eOpenMode.Modify, 1));
+            Assert.DoesNotContain("~*", form.Text);
+
+            Ui.Pick(Ui.Get<ComboBox>(form, "comboDepOption"), 1);
+
+            Assert.EndsWith("~*", form.Text);
             Ui.Close(form);
         }
     }

@@ -304,16 +304,37 @@ namespace ScheduleEditor.Tests
         [InlineData(eCtrlType.CRate, 10.5, false)]
         [InlineData(eCtrlType.Voltage, 5.5, false)]
         [InlineData(eCtrlType.Rest, 99.0, true)]
+        [InlineData(eCtrlType.CStepV, 8.0, false)]
+        [InlineData(eCtrlType.VScan, 8.0, false)]
         public void CheckSeqData_HoldsEachStepToTheReportLimits_AndNamesTheFailingStep(eCtrlType type, double value, bool ok)
         {
-            // The report allows -10 to 10 A and 0 to 5 V; a C-rate is scaled by the 1 Ah capacity.
+            // The report allows -10 to 10 A and -5 to 5 V; a C-rate is scaled by the 1 Ah capacity.
+            // A voltage step or scan starts at value and goes on to 1 V and 2 V.
             SeqData data = Schedule(Step("Charge", eCtrlType.Current, 1), Step("Second", type, value));
+            data.SchData.SchStepList[1].Control.Value2 = 1;
+            data.SchData.SchStepList[1].Control.Value3 = 2;
             string errmsg;
 
             Assert.Equal(ok, FormSchEditor.CheckSeqData(-1, data, out errmsg));
             Assert.Equal(ok, errmsg == string.Empty);
             if (!ok)
                 Assert.StartsWith("[Second] error!", errmsg);
+        }
+
+        [Fact]
+        public void CyclerMode_OpensAScheduleWithAVUnderCutoff_WhichItsTypeListLacks()
+        {
+            SchStep step = Step("Charge", eCtrlType.Current, 1);
+            step.CutOffCondsList.Add(new CutOffConds(true));
+            step.CutOffCondsList[0].CutOff1.Type = eCutoffType.VUnder;
+
+            var form = Ui.Show(new FormSchEditor(true, "a.cyc", "a.cyc", Ui.Ranges(), Schedule(step), 0, true));
+
+            var type1 = (ComboBox)Cutoff(form, 1)[1];
+            Assert.Equal(-1, TypeIndex(type1, eCutoffType.VUnder));
+            Assert.Null(type1.SelectedItem);
+            Assert.Equal(eCutoffType.VUnder, Steps(form)[0].CutOffCondsList[0].CutOff1.Type);
+            Ui.Close(form);
         }
 
         [Fact]

@@ -29,18 +29,23 @@ namespace ScheduleEditor.Tests
         }
 
         [Fact]
-        public void BlankSkipCountReportsTheErrorAndLeavesTheLaterFields()
+        public void BlankSkipCountReportsTheErrorWritesNoFieldAndKeepsTheDialogOpen()
         {
             TestReport report = NewReport();
             double currentMax = report.CurrentMax;
             var form = Ui.Show(new FormTestInfo(report, 0, false));
             Ui.Get<System.Windows.Forms.TextBox>(form, "text_skip").Text = "";
+            Ui.Type(form, "text_Weight", "45.5");
             Ui.Type(form, "text_MaxCurrent", (currentMax + 1).ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             var messages = Ui.Click(form, "btn_save");
 
             Assert.Contains("Save()", Assert.Single(messages));
+            Assert.Equal(1.0, report.CellWeight);
             Assert.Equal(currentMax, report.CurrentMax);
+            Assert.True(form.Visible);
+            Assert.Equal(System.Windows.Forms.DialogResult.None, form.DialogResult);
+            form.Close();
         }
     }
 }

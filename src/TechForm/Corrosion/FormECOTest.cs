@@ -146,6 +146,7 @@ namespace ScheduleEditor.TechForm.Corrosion
                     MessageBox.Show(string.Format("Invalid {0} test file", _seqTypeInfor.Caption), seStatic.msgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+            openfile.Dispose();
         }
 
         protected override bool GetSeqDataSet()

@@ -248,10 +248,10 @@ namespace ScheduleEditor.TechForm.Corrosion {
         private void FormPOTTest_Load(object sender, EventArgs e) {
             switch (_schEditorMode) {
                 case eSchEditorMode.Open:
-                    Changed(true);
+                    Changed(false);
                     break;
                 case eSchEditorMode.New:
-                    Changed(false);
+                    Changed(true);
                     break;
             }
         }

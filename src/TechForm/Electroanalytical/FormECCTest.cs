@@ -476,6 +476,7 @@ namespace ScheduleEditor.TechForm.Electroanalytical {
             this.comboDepOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboDepOption.FormattingEnabled = true;
             this.comboDepOption.Name = "comboDepOption";
+            this.comboDepOption.SelectionChangeCommitted += new System.EventHandler(this.Data_Changed);
             // 
             // s1TB_DepPotential
             // 

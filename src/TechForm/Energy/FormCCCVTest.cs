@@ -178,6 +178,7 @@ namespace ScheduleEditor.TechForm.Energy
             if (this.c1FlexGridCycList.Row > 0)
             {
                 this.c1FlexGridCycList.Rows.Remove(this.c1FlexGridCycList.Row);
+                this.ReorderCycleId();
                 this.Changed(true);
             }
         }
@@ -426,6 +427,10 @@ namespace ScheduleEditor.TechForm.Energy
         private void chkChgCutoffV_CheckedChanged(object sender, EventArgs e)
         {
             this.tbChgCutoffV.Enabled = this.chkChgCutoffV.Checked;
+        }
+
+        private void chkChgCutoffV_Click(object sender, EventArgs e)
+        {
             if (this.c1FlexGridCycList.Row > 0)
             {
                 C1.Win.C1FlexGrid.Row row = this.c1FlexGridCycList.Rows[this.c1FlexGridCycList.Row];
@@ -434,10 +439,6 @@ namespace ScheduleEditor.TechForm.Energy
                 this.RefreshRow(row);
                 this.Changed(true);
             }
-        }
-
-        private void chkChgCutoffV_Click(object sender, EventArgs e)
-        {
         }
 
         /// <summary>
