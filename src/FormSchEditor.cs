@@ -1979,9 +1979,7 @@ namespace ScheduleEditor
         {
             // The test info dialog opens read-only in Viewing mode.
             FormTestInfo form = new FormTestInfo(_TestReport, _languageIndex, _batCyclerMode, _openMode == eOpenMode.Viewing);
-            if(form.ShowDialog() == DialogResult.OK)
-                Changed(true);
-            form.Dispose();
+            form.ShowDialog();
         }
 
         private void TextBox_Enter(object sender, EventArgs e)
