@@ -2095,8 +2095,8 @@ namespace ScheduleEditor
 
             // Option3 is selected by position among the items UpdateControlII loaded for this
             // type.
-            if(cbCtrlOption3.Items.Count > (int)control.Option3)
-                cbCtrlOption3.SelectedIndex = (int)control.Option3;
+            if(cbCtrlOption3.Items.Count > control.Option3)
+                cbCtrlOption3.SelectedIndex = control.Option3;
 
             tbCtrlVal5.Value = control.Segment;
 
@@ -2577,7 +2577,7 @@ namespace ScheduleEditor
 
             // Checked stores raw value 0 and unchecked stores 1. UpdateControl reads it back as
             // checked when Option is Setting.
-            _StepListView.Step.Control.Option = (eRefOption)(byte)(chkReadOcp.Checked == true ? 0 : 1);
+            _StepListView.Step.Control.Option = (eRefOption)(chkReadOcp.Checked == true ? 0 : 1);
 
             if(_StepListView.UpdateStep())
             {
