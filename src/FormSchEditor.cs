@@ -597,20 +597,20 @@ namespace ScheduleEditor
         /// stays .cye in Battery mode. Any other extension is swapped for the mode's one. A mode
         /// other than Battery or Electrolysis yields an empty string.
         /// </summary>
-        private string ChangeExtention(string filename, eSchMode mode)
+        private string ChangeExtension(string filename, eSchMode mode)
         {
             string filename_ = string.Empty;
 
-            string oldname = Path.GetExtension(filename);
+            string oldExtension = Path.GetExtension(filename);
 
-            if(oldname == ".cyc" || oldname == ".cye")
+            if(oldExtension == ".cyc" || oldExtension == ".cye")
                 return filename;
             else
             {
                 if(mode == eSchMode.Battery)
-                    filename_ = filename.Replace(oldname, ".cyc");
+                    filename_ = filename.Replace(oldExtension, ".cyc");
                 else if(mode == eSchMode.Electrolysis)
-                    filename_ = filename.Replace(oldname, ".cye");
+                    filename_ = filename.Replace(oldExtension, ".cye");
             }
 
             return filename_;
