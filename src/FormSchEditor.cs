@@ -298,7 +298,7 @@ namespace ScheduleEditor
             _seqTypeInfor.SetData();
 
 
-            UpdateControlII(cbCtrlType.SelectedItem as CtrlTypeBase);
+            UpdateControlLayout(cbCtrlType.SelectedItem as CtrlTypeBase);
 
             // C1FlexGrid column caption set
             UpdateC1FlexGrid();
@@ -449,8 +449,8 @@ namespace ScheduleEditor
             if(cbCtrlIRange.Items.Count > 0)
                 cbCtrlIRange.SelectedIndex = 0;
 
-            // The OCP box sits where the tag box is, and UpdateControlII shows each one according
-            // to the type.
+            // The OCP box sits where the tag box is, and UpdateControlLayout shows each one
+            // according to the type.
             chkReadOcp.Location = chkCtrlTag.Location;
            
         }
@@ -1349,7 +1349,7 @@ namespace ScheduleEditor
         /// </summary>
         private void cbCtrlType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateControlII(cbCtrlType.SelectedItem as CtrlTypeBase);   
+            UpdateControlLayout(cbCtrlType.SelectedItem as CtrlTypeBase);   
         }
 
         /// <summary>
@@ -1358,7 +1358,7 @@ namespace ScheduleEditor
         /// must be applied after this runs. A null type, as with an empty combo, leaves everything
         /// as it is.
         /// </summary>
-        private void UpdateControlII(CtrlTypeBase type)
+        private void UpdateControlLayout(CtrlTypeBase type)
         {
             if(type == null)
                 return;
@@ -2093,7 +2093,7 @@ namespace ScheduleEditor
                 cbCtrlOption2.SelectedItem = control.Option2;
 
 
-            // Option3 is selected by position among the items UpdateControlII loaded for this
+            // Option3 is selected by position among the items UpdateControlLayout loaded for this
             // type.
             if(cbCtrlOption3.Items.Count > control.Option3)
                 cbCtrlOption3.SelectedIndex = control.Option3;
@@ -2462,7 +2462,7 @@ namespace ScheduleEditor
         }
 
         /// <summary>
-        /// Setting leaves the unit text as UpdateControlII set it.
+        /// Setting leaves the unit text as UpdateControlLayout set it.
         /// </summary>
         private void cbCtrlOption1_SelectedIndexChanged(object sender, EventArgs e)
         {
