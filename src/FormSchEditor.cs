@@ -2426,25 +2426,25 @@ namespace ScheduleEditor
 
             // Hashtable enumeration order is not row order. Which link gets which color may
             // therefore vary, but a target and its step always match.
-            foreach(DictionaryEntry gtpghite in gotolist)
+            foreach(DictionaryEntry gotoEntry in gotolist)
             {
-                string key = (string)gtpghite.Value;
-                int gtpindex = (int)gtpghite.Key;
+                string key = (string)gotoEntry.Value;
+                int gotoRow = (int)gotoEntry.Key;
 
                 if(step.ContainsKey(key))
                 {
-                    int copsteps_v = (int)step[key];
+                    int stepRow = (int)step[key];
                     // Further rows pointing at the same step reuse the color already given to that
                     // step.
                     if(colorStepName.ContainsKey(key))
                     {
                         int pc = (int)colorStepName[key];
-                        c1FlexGridStep.GetCellRange(gtpindex, 5).StyleNew.ForeColor = seCommon.StepNameColor[pc];
+                        c1FlexGridStep.GetCellRange(gotoRow, 5).StyleNew.ForeColor = seCommon.StepNameColor[pc];
                     }
                     else
                     {
-                        c1FlexGridStep.GetCellRange(copsteps_v, 1).StyleNew.ForeColor = seCommon.StepNameColor[count];
-                        c1FlexGridStep.GetCellRange(gtpindex, 5).StyleNew.ForeColor = seCommon.StepNameColor[count];
+                        c1FlexGridStep.GetCellRange(stepRow, 1).StyleNew.ForeColor = seCommon.StepNameColor[count];
+                        c1FlexGridStep.GetCellRange(gotoRow, 5).StyleNew.ForeColor = seCommon.StepNameColor[count];
                         colorStepName.Add(key, count++);
                         // The palette wraps around. With four colors, for example, the fifth
                         // distinct target gets color 0 again.
@@ -2455,7 +2455,7 @@ namespace ScheduleEditor
                 // 해당 Goto로 가는 스텝 이름이 존재하지 않는 경우
                 else
                 {
-                    c1FlexGridStep.GetCellRange(gtpindex, 5).StyleNew.ForeColor = Color.Black;
+                    c1FlexGridStep.GetCellRange(gotoRow, 5).StyleNew.ForeColor = Color.Black;
                 }
             }
 
