@@ -1180,8 +1180,8 @@ namespace ScheduleEditor.CommClass
             // the row is built, when SelectedItem is assigned.
             tbValue1.TextBoxType = this.GetValueTextBoxType(conds.CutOff1.Type);
             tbDeltat1.TextBoxType = this.GetDeltatTextBoxType(conds.CutOff1.Type);
-            // GetCondText gives no image for CP and PW.
-            btnCond1.BackgroundImage = GetCondText(conds.CutOff1.Type, conds.CutOff1.Condition);
+            // GetCondImage gives no image for CP and PW.
+            btnCond1.BackgroundImage = GetCondImage(conds.CutOff1.Type, conds.CutOff1.Condition);
 
             ((object[])(btnCond1.Tag))[0] = IsVisibleCondButton(conds.CutOff1.Type);
             ((object[])(tbValue1.Tag))[0] = IsVisibleValueTextBox(conds.CutOff1.Type);
@@ -1232,7 +1232,7 @@ namespace ScheduleEditor.CommClass
 
             tbValue1.TextBoxType = this.GetValueTextBoxType(conds.CutOff2.Type);
             tbDeltat1.TextBoxType = this.GetDeltatTextBoxType(conds.CutOff2.Type);
-            btnCond1.BackgroundImage = GetCondText(conds.CutOff2.Type, conds.CutOff2.Condition);
+            btnCond1.BackgroundImage = GetCondImage(conds.CutOff2.Type, conds.CutOff2.Condition);
 
             ((object[])(btnCond1.Tag))[0] = (conds.And2) && IsVisibleCondButton(conds.CutOff2.Type);
             ((object[])(tbValue1.Tag))[0] = (conds.And2) && IsVisibleValueTextBox(conds.CutOff2.Type);
@@ -1267,21 +1267,21 @@ namespace ScheduleEditor.CommClass
             return isVisible;
         }
 
-        private Image GetCondText(eCutoffType type, eCondition cond)
+        private Image GetCondImage(eCutoffType type, eCondition cond)
         {
-            Image text = null;
+            Image image;
             switch (type)
             {
                 case eCutoffType.CP:
                 case eCutoffType.PW:
-                    text = null;
+                    image = null;
                     break;
                 default:
-                    text = ((cond == eCondition.GreaterOrEqual)
+                    image = ((cond == eCondition.GreaterOrEqual)
                                            ? ScheduleEditor.Properties.Resources.morethan : ScheduleEditor.Properties.Resources.lessthan);
                     break;
             }
-            return text;
+            return image;
         }
 
         private MultiTextBox.eTextBoxType GetValueTextBoxType(eCutoffType type)
