@@ -1055,11 +1055,11 @@ namespace ScheduleEditor.CommClass
             object[] refControlArray = (object[])(chk.Tag);
             // Slots 3 to 6 come from the chkAnd2 Tag layout set when the row was built.
             CutOffConds conds = (CutOffConds)refControlArray[2];
-            ComboBox ctryType2 = (ComboBox)refControlArray[3];
+            ComboBox cbType2 = (ComboBox)refControlArray[3];
             Button btnCond2 = (Button)refControlArray[4];
             MultiTextBox tbValue2 = (MultiTextBox)refControlArray[5];
             MultiTextBox tbDeltat2 = (MultiTextBox)refControlArray[6];
-            ((object[])(ctryType2.Tag))[0] = conds.And2;
+            ((object[])(cbType2.Tag))[0] = conds.And2;
             ((object[])(btnCond2.Tag))[0] = (conds.And2) && (IsVisibleCondButton(conds.CutOff2.Type));
             ((object[])(tbValue2.Tag))[0] = (conds.And2) && (IsVisibleValueTextBox(conds.CutOff2.Type));
             ((object[])(tbDeltat2.Tag))[0] = (conds.And2) && (IsVisibleDeltatTextBox(conds.CutOff2.Type));
@@ -1226,25 +1226,25 @@ namespace ScheduleEditor.CommClass
             CutOffConds conds = (CutOffConds)refControlArray[2];
             // These locals hold condition 2's button, value box and time box, from slots 3 to 5 of
             // cbType2's Tag.
-            Button btnCond1 = (Button)refControlArray[3];
-            MultiTextBox tbValue1 = (MultiTextBox)refControlArray[4];
-            MultiTextBox tbDeltat1 = (MultiTextBox)refControlArray[5];
+            Button btnCond2 = (Button)refControlArray[3];
+            MultiTextBox tbValue2 = (MultiTextBox)refControlArray[4];
+            MultiTextBox tbDeltat2 = (MultiTextBox)refControlArray[5];
 
-            tbValue1.TextBoxType = this.GetValueTextBoxType(conds.CutOff2.Type);
-            tbDeltat1.TextBoxType = this.GetDeltatTextBoxType(conds.CutOff2.Type);
-            btnCond1.BackgroundImage = GetCondImage(conds.CutOff2.Type, conds.CutOff2.Condition);
+            tbValue2.TextBoxType = this.GetValueTextBoxType(conds.CutOff2.Type);
+            tbDeltat2.TextBoxType = this.GetDeltatTextBoxType(conds.CutOff2.Type);
+            btnCond2.BackgroundImage = GetCondImage(conds.CutOff2.Type, conds.CutOff2.Condition);
 
-            ((object[])(btnCond1.Tag))[0] = (conds.And2) && IsVisibleCondButton(conds.CutOff2.Type);
-            ((object[])(tbValue1.Tag))[0] = (conds.And2) && IsVisibleValueTextBox(conds.CutOff2.Type);
-            ((object[])(tbDeltat1.Tag))[0] = (conds.And2) && IsVisibleDeltatTextBox(conds.CutOff2.Type);
+            ((object[])(btnCond2.Tag))[0] = (conds.And2) && IsVisibleCondButton(conds.CutOff2.Type);
+            ((object[])(tbValue2.Tag))[0] = (conds.And2) && IsVisibleValueTextBox(conds.CutOff2.Type);
+            ((object[])(tbDeltat2.Tag))[0] = (conds.And2) && IsVisibleDeltatTextBox(conds.CutOff2.Type);
 
             if (conds.CutOff2.Type == eCutoffType.hour && seStatic.unitQ == 1)
             {
-                tbValue1.DoubleValue = conds.CutOff2.Value * 3600;
+                tbValue2.DoubleValue = conds.CutOff2.Value * 3600;
             }
             else
             {
-                tbValue1.DoubleValue = conds.CutOff2.Value;
+                tbValue2.DoubleValue = conds.CutOff2.Value;
             }
 
             _CutoffListGrid.Invalidate();
