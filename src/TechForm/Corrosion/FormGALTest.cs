@@ -18,7 +18,7 @@ namespace ScheduleEditor.TechForm.Corrosion
     {
         private bool _batCyclerMode;
         /// <summary>
-        /// ëª¨ë“œì™€ ì–¸ì–´ë³€ê²½
+        /// 모드와 언어변경
         /// </summary>
         public FormGALTest(bool batCyclerMode, int langidx, eSeqType seqType, ScheduleEditor.CommClass.RangeItemSet rngitemset, bool canapply)
             : base(batCyclerMode, langidx, seqType, rngitemset)
@@ -233,7 +233,7 @@ namespace ScheduleEditor.TechForm.Corrosion
         {
             // In Copy and MakeFile open modes the initial-delay group stays disabled whatever the
             // checkbox state.
-            if (_openMode == eOpenMode.Copy || _openMode == eOpenMode.MakeFile)//ë³µì‚¬, ê·œê²©ì„œë§Œë“¤ê¸° ì¼ë•ŒëŠ” Ch íŒ¨ë„ ë™ìž‘ì•ˆí•¨
+            if (_openMode == eOpenMode.Copy || _openMode == eOpenMode.MakeFile)//복사, 규격서만들기 일때는 Ch 패널 동작안함
             {
                 gbInitialDelay.Enabled = false;
             }
