@@ -199,7 +199,7 @@ namespace ScheduleEditor.TechForm.Corrosion
             // Both combos are filled in the same order (WE, CE), so equal indices mean the same
             // reference. The potentials are compared as exact doubles.
             if (s1TB_InitPot.Value == s1TB_FinalPot.Value &&
-                    (int) comboInitPotOption.SelectedIndex == (int) comboFinalPotOption.SelectedIndex) {
+                    comboInitPotOption.SelectedIndex == comboFinalPotOption.SelectedIndex) {
                 _lastErrMsg = Resources.MsgSameInitFinal;
                 return true;
             }
