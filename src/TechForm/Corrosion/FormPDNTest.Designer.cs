@@ -89,7 +89,7 @@ namespace ScheduleEditor.TechForm.Corrosion
             // 
             resources.ApplyResources(this.s1TB_InitDuration, "s1TB_InitDuration");
             this.s1TB_InitDuration.Name = "s1TB_InitDuration";
-            this.s1TB_InitDuration.TextType = default(CommonLib.TimeTextBox.eTextType);
+            this.s1TB_InitDuration.TextType = CommonLib.TimeTextBox.eTextType.Normal;
             this.s1TB_InitDuration.UnitTime = 0D;
             this.s1TB_InitDuration.Value = System.TimeSpan.Parse("00:00:00");
             this.s1TB_InitDuration.ValueChanged += new System.EventHandler(this.Data_Changed);
