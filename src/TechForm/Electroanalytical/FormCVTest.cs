@@ -151,16 +151,16 @@ namespace ScheduleEditor.TechForm.Electroanalytical
         /// </summary>
         private int GetCbCtrlIRangeIndex(int irange)
         {
-            int num = 0;
+            int position = 0;
             for (int i = 0; i < this.comboIRange.Items.Count; i++)
             {
                 if (((RangeItem) this.comboIRange.Items[i]).Index == irange)
                 {
-                    num = i;
+                    position = i;
                     break;
                 }
             }
-            return num;
+            return position;
         }
 
         /// <summary>
