@@ -60,7 +60,7 @@ namespace ScheduleEditor.TechForm.Electroanalytical
             this.SetLanguage(langidx, canapply);
         }
 
-        public FormCVTest(bool batCyclerMode, string filename, string schfilename, SeqData seqData, int langidx, RangeItemSet rngitemset, bool connected, eOpenMode openMode = 0, int channel = -1) : base(batCyclerMode, langidx, channel, seqData, rngitemset, filename, schfilename, openMode)
+        public FormCVTest(bool batCyclerMode, string filename, string schfilename, SeqData seqData, int langidx, RangeItemSet rngitemset, bool connected, eOpenMode openMode = eOpenMode.None, int channel = -1) : base(batCyclerMode, langidx, channel, seqData, rngitemset, filename, schfilename, openMode)
         {
             this.InitializeComponent();
             this._batCyclerMode = batCyclerMode;
