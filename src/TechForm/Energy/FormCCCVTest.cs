@@ -144,7 +144,7 @@ namespace ScheduleEditor.TechForm.Energy
                 // The form works on the value returned by CoSerialize.Clone, not on seqDataSet
                 // itself. Only the first SeqData is used, and First throws
                 // InvalidOperationException if SeqDataList is empty.
-                SeqDataSet sets = (SeqDataSet)CoSerialize.Clone(seqDataSet);
+                SeqDataSet sets = CoSerialize.Clone(seqDataSet);
                 SeqData sdata = sets.SeqDataList.First<SeqData>();
                 this._techData = sdata.TechData;
                 this._TestReport = sdata.Report;
@@ -191,7 +191,7 @@ namespace ScheduleEditor.TechForm.Energy
                 // The pasted row gets the value returned by CoSerialize.Clone rather than
                 // _CopyCycle itself. RefreshRow runs before UpdateCycle so the grid text matches
                 // the new cycle before the editor controls are reloaded.
-                BatCycle cycle = (BatCycle)CoSerialize.Clone(this._CopyCycle);
+                BatCycle cycle = CoSerialize.Clone(this._CopyCycle);
                 row.UserData = cycle;
                 this.RefreshRow(row);
                 this.UpdateCycle(cycle);
@@ -247,13 +247,13 @@ namespace ScheduleEditor.TechForm.Energy
                     // handler therefore does not recurse into
                     // cbChgLimitType_SelectionChangeCommitted.
                     this.cbChgLimitType.SelectedIndex = (int)rowCycle.Charging.LimitType;
-                    this.tbChgLimitI.Value = (double)rowCycle.Charging.LimitC;
+                    this.tbChgLimitI.Value = rowCycle.Charging.LimitC;
                 }
                 else
                 {
                     rowCycle.Charging.LimitType = eLimitType.Direct;
                     this.cbChgLimitType.SelectedIndex = (int)rowCycle.Charging.LimitType;
-                    this.tbChgLimitI.Value = (double)rowCycle.Charging.LimitMinusdV;
+                    this.tbChgLimitI.Value = rowCycle.Charging.LimitMinusdV;
                 }
                 this.RefreshRow(row);
                 this.Changed(true);
@@ -280,13 +280,13 @@ namespace ScheduleEditor.TechForm.Energy
                 {
                     rowCycle.DisCharging.LimitType = eLimitType.Ratio;
                     this.cbDischgLimitType.SelectedIndex = (int)rowCycle.DisCharging.LimitType;
-                    this.tbDischgLimitI.Value = (double)rowCycle.DisCharging.LimitC;
+                    this.tbDischgLimitI.Value = rowCycle.DisCharging.LimitC;
                 }
                 else
                 {
                     rowCycle.DisCharging.LimitType = eLimitType.Direct;
                     this.cbDischgLimitType.SelectedIndex = (int)rowCycle.DisCharging.LimitType;
-                    this.tbDischgLimitI.Value = (double)rowCycle.DisCharging.LimitI;
+                    this.tbDischgLimitI.Value = rowCycle.DisCharging.LimitI;
                 }
                 this.RefreshRow(row);
                 this.Changed(true);
@@ -338,11 +338,11 @@ namespace ScheduleEditor.TechForm.Energy
                 switch (rowCycle.Charging.LimitType)
                 {
                     case eLimitType.Direct:
-                        this.tbChgLimitI.Value = (double)rowCycle.Charging.LimitMinusdV;
+                        this.tbChgLimitI.Value = rowCycle.Charging.LimitMinusdV;
                         break;
 
                     case eLimitType.Ratio:
-                        this.tbChgLimitI.Value = (double)rowCycle.Charging.LimitC;
+                        this.tbChgLimitI.Value = rowCycle.Charging.LimitC;
                         break;
                 }
                 this.RefreshRow(row);
@@ -374,11 +374,11 @@ namespace ScheduleEditor.TechForm.Energy
                 switch (rowCycle.DisCharging.LimitType)
                 {
                     case eLimitType.Direct:
-                        this.tbDischgLimitI.Value = (double)rowCycle.DisCharging.LimitI;
+                        this.tbDischgLimitI.Value = rowCycle.DisCharging.LimitI;
                         break;
 
                     case eLimitType.Ratio:
-                        this.tbDischgLimitI.Value = (double)rowCycle.DisCharging.LimitC;
+                        this.tbDischgLimitI.Value = rowCycle.DisCharging.LimitC;
                         break;
                 }
                 this.RefreshRow(row);
@@ -2130,7 +2130,7 @@ namespace ScheduleEditor.TechForm.Energy
             // tbDischgLimitI_ValueChanged picks LimitI or LimitC by LimitType. Setting the value
             // first could store it into the field of the previous type.
             this.cbDischgLimitType.SelectedIndex = (byte)cycle.DisCharging.LimitType;
-            this.tbDischgLimitI.Value = (cycle.DisCharging.LimitType == eLimitType.Direct) ? ((double)cycle.DisCharging.LimitI) : ((double)cycle.DisCharging.LimitC);
+            this.tbDischgLimitI.Value = (cycle.DisCharging.LimitType == eLimitType.Direct) ? cycle.DisCharging.LimitI : cycle.DisCharging.LimitC;
             this.chkDischgCutoffV.Checked = cycle.DisCharging.CutoffVEnable;
             this.tbDchgCutoffV.Value = cycle.DisCharging.CutoffV;
             this.cbChgType.SelectedItem = seCommon.ChargeTypeString[(int)cycle.Charging.ChargeType, 0];
@@ -2143,7 +2143,7 @@ namespace ScheduleEditor.TechForm.Energy
             // picks its target field from LimitType. If this order were reversed, a value shown in
             // the box could be written into the other field. Direct shows LimitMinusdV and Ratio
             // shows LimitC.
-            this.tbChgLimitI.Value = (cycle.Charging.LimitType == eLimitType.Direct) ? ((double)cycle.Charging.LimitMinusdV) : ((double)cycle.Charging.LimitC);
+            this.tbChgLimitI.Value = (cycle.Charging.LimitType == eLimitType.Direct) ? cycle.Charging.LimitMinusdV : cycle.Charging.LimitC;
             this.chkChgRest.Checked = cycle.Charging.RestEnable;
             this.tbChgRestTime.Value = cycle.Charging.RestTime;
             this.chkChgCap.Checked = cycle.Charging.LimitCapEnable;

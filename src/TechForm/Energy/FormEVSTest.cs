@@ -141,7 +141,7 @@ namespace ScheduleEditor.TechForm.Energy
             this.cbFinalPotOption.Items.Add(eRefOption.Ref2);
             // The limit type is later read as SelectedIndex cast to eLimitType. This list's order
             // must therefore match the enum values.
-            this.cbLimitType.Items.AddRange(EvsLimit.LimitTypeString as object[]);
+            this.cbLimitType.Items.AddRange(EvsLimit.LimitTypeString);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace ScheduleEditor.TechForm.Energy
                 }
 
                 tbSampPeriod.Value = techdata.SamplePeriod;
-                s1tbSegCount.Value = (int)techdata.Segment;
+                s1tbSegCount.Value = techdata.Segment;
                 // The stored Index is mapped to a combo position. An unknown index falls back to
                 // the first entry.
                 cbIRange.SelectedIndex = this.GetCbCtrlIRangeIndex(techdata.IRangeIndex);
