@@ -122,7 +122,7 @@ namespace ScheduleEditor.TechForm.Energy
             this.SetLanguage(langidx, canapply);
         }
 
-        public FormCCCVTest(bool batCyclerMode, string filename, string schfilename, SeqData seqData, int langidx, RangeItemSet rngitemset, bool connected, eOpenMode openMode = default(eOpenMode), int channel = -1)
+        public FormCCCVTest(bool batCyclerMode, string filename, string schfilename, SeqData seqData, int langidx, RangeItemSet rngitemset, bool connected, eOpenMode openMode = eOpenMode.None, int channel = -1)
             : base(batCyclerMode, langidx, channel, seqData, rngitemset, filename, schfilename, openMode)
         {
             this.InitializeComponent();
@@ -130,7 +130,7 @@ namespace ScheduleEditor.TechForm.Energy
             this.SetLanguage(langidx, connected);
         }
 
-        public FormCCCVTest(bool batCyclerMode, string datafile, string schfile, RangeItemSet rngitemset, SeqDataSet seqDataSet, int langidx, bool connected, eOpenMode openMode = default(eOpenMode), int ch = -1)
+        public FormCCCVTest(bool batCyclerMode, string datafile, string schfile, RangeItemSet rngitemset, SeqDataSet seqDataSet, int langidx, bool connected, eOpenMode openMode = eOpenMode.None, int ch = -1)
             : base(batCyclerMode, langidx, ch, rngitemset, seqDataSet, datafile, schfile, openMode, connected)
         {
             this.InitializeComponent();
