@@ -90,9 +90,9 @@ namespace ScheduleEditor.TechForm.Energy
         {
             // The caption is saved first and restored after the language pass, so the title set
             // earlier survives it.
-            string Text = this.Text;
+            string text = this.Text;
             CoCulture.SetLanguage<FormEVSTest>(this, this._languageIndex);
-            this.Text = Text;
+            this.Text = text;
         }
 
         protected override void InitTechData()
