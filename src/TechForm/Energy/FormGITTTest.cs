@@ -45,10 +45,10 @@ namespace ScheduleEditor.TechForm.Energy
             {
                 // The set is cloned so the controls edit a separate copy. Only the first SeqData
                 // is used, and First throws when the list is empty.
-                var tmp = CoSerialize.Clone(seqDataSet).SeqDataList.First();
+                var seqData = CoSerialize.Clone(seqDataSet).SeqDataList.First();
 
-                this._techData = tmp.TechData;
-                this._TestReport = tmp.Report;
+                this._techData = seqData.TechData;
+                this._TestReport = seqData.Report;
                 UpdateControl(false);
             }
         }
@@ -218,7 +218,7 @@ namespace ScheduleEditor.TechForm.Energy
         /// </summary>
         protected override SeqDataSet GetSchedule()
         {
-            SeqDataSet SeqDataSet = null;
+            SeqDataSet seqDataSet = null;
 
             try
             {
@@ -228,8 +228,8 @@ namespace ScheduleEditor.TechForm.Energy
                 seqData.Type = this._seqTypeInfor.SeqType;
                 seqData.TechData = this._techData;
                 seqData.SchData = TechGITT.ConvertToSchData((TechGITT)this._techData);
-                SeqDataSet = new SeqDataSet(this.FileName, this._rangeItemSet);
-                SeqDataSet.SeqDataList.Add(seqData);
+                seqDataSet = new SeqDataSet(this.FileName, this._rangeItemSet);
+                seqDataSet.SeqDataList.Add(seqData);
             }
             catch (Exception ex)
             {
@@ -237,7 +237,7 @@ namespace ScheduleEditor.TechForm.Energy
                 return null;
             }
 
-            return SeqDataSet;
+            return seqDataSet;
         }
 
         #region Event
