@@ -33,9 +33,9 @@ namespace ScheduleEditor.TechForm.Energy
         {
 			// Keep the caption across the resource reload so the title set by the caller survives
 			// the language switch.
-			string langStr = Text;
+			string title = Text;
 			CoCulture.SetLanguage<FormGIVTest>(this, _languageIndex);
-			Text = langStr;
+			Text = title;
         }
 
         protected override void InitTechData()
