@@ -38,10 +38,10 @@ namespace ScheduleEditor.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && answered.Add(f)).ToList())
                 {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
+                    FieldInfo textField = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (textField != null)
                     {
-                        messages.Add((string)text.GetValue(f));
+                        messages.Add((string)textField.GetValue(f));
                         f.DialogResult = answer;
                     }
                     else if (button != null)
@@ -51,8 +51,8 @@ namespace ScheduleEditor.Tests
                     }
                     else if (path != null)
                     {
-                        var name = All(f).OfType<ComboBox>().Where(c => c.Visible).Skip(1).First();
-                        name.Text = path;
+                        var nameBox = All(f).OfType<ComboBox>().Where(c => c.Visible).Skip(1).First();
+                        nameBox.Text = path;
                         f.BeginInvoke((Action)All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick);
                     }
                     else
@@ -107,8 +107,8 @@ namespace ScheduleEditor.Tests
         /// <summary>A new editor of the type's technique form, as the host opens it.</summary>
         public static FormScheduleBase Editor(eSeqType type)
         {
-            Type form = typeof(FormScheduleBase).Assembly.GetTypes().Single(t => t.Name == "Form" + type + "Test");
-            return Host((FormScheduleBase)Activator.CreateInstance(form, false, 0, type, Ranges(), true));
+            Type formType = typeof(FormScheduleBase).Assembly.GetTypes().Single(t => t.Name == "Form" + type + "Test");
+            return Host((FormScheduleBase)Activator.CreateInstance(formType, false, 0, type, Ranges(), true));
         }
 
         /// <summary>Types the values, saves through the Save button and the save dialog, and reads the file back.</summary>
