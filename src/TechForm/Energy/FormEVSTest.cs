@@ -473,7 +473,7 @@ namespace ScheduleEditor.TechForm.Energy
             // 
             resources.ApplyResources(this.s1TB_InitDuration, "s1TB_InitDuration");
             this.s1TB_InitDuration.Name = "s1TB_InitDuration";
-            this.s1TB_InitDuration.TextType = default(CommonLib.TimeTextBox.eTextType);
+            this.s1TB_InitDuration.TextType = CommonLib.TimeTextBox.eTextType.Normal;
             this.s1TB_InitDuration.UnitTime = 0D;
             this.s1TB_InitDuration.Value = System.TimeSpan.Parse("00:00:00");
             this.s1TB_InitDuration.ValueChanged += new System.EventHandler(this.Data_Changed);
@@ -538,7 +538,7 @@ namespace ScheduleEditor.TechForm.Energy
             // 
             resources.ApplyResources(this.tbSampPeriod, "tbSampPeriod");
             this.tbSampPeriod.Name = "tbSampPeriod";
-            this.tbSampPeriod.TextType = default(CommonLib.TimeTextBox.eTextType);
+            this.tbSampPeriod.TextType = CommonLib.TimeTextBox.eTextType.Normal;
             this.tbSampPeriod.UnitTime = 0D;
             this.tbSampPeriod.Value = System.TimeSpan.Parse("00:00:00");
             this.tbSampPeriod.ValueChanged += new System.EventHandler(this.Data_Changed);
@@ -547,7 +547,7 @@ namespace ScheduleEditor.TechForm.Energy
             // 
             resources.ApplyResources(this.tbLimitTime, "tbLimitTime");
             this.tbLimitTime.Name = "tbLimitTime";
-            this.tbLimitTime.TextType = default(CommonLib.TimeTextBox.eTextType);
+            this.tbLimitTime.TextType = CommonLib.TimeTextBox.eTextType.Normal;
             this.tbLimitTime.UnitTime = 0D;
             this.tbLimitTime.Value = System.TimeSpan.Parse("00:00:00");
             this.tbLimitTime.ValueChanged += new System.EventHandler(this.Data_Changed);
