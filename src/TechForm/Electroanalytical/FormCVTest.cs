@@ -308,7 +308,7 @@ namespace ScheduleEditor.TechForm.Electroanalytical
             this.s1TB_InitDuration.DoubleMin = -1.7976931348623157E+308;
             this.s1TB_InitDuration.DoublePoint = 2;
             this.s1TB_InitDuration.DoubleValue = 0.0;
-            this.s1TB_InitDuration.IntMax = 0x7fffffff;
+            this.s1TB_InitDuration.IntMax = int.MaxValue;
             this.s1TB_InitDuration.IntMin = -2147483648;
             this.s1TB_InitDuration.IntValue = 1;
             this.s1TB_InitDuration.Name = "s1TB_InitDuration";
@@ -344,7 +344,7 @@ namespace ScheduleEditor.TechForm.Electroanalytical
             this.s1TB_DepDuration.DoubleMin = -1.7976931348623157E+308;
             this.s1TB_DepDuration.DoublePoint = 2;
             this.s1TB_DepDuration.DoubleValue = 0.0;
-            this.s1TB_DepDuration.IntMax = 0x7fffffff;
+            this.s1TB_DepDuration.IntMax = int.MaxValue;
             this.s1TB_DepDuration.IntMin = -2147483648;
             this.s1TB_DepDuration.IntValue = 1;
             this.s1TB_DepDuration.Name = "s1TB_DepDuration";
@@ -398,7 +398,7 @@ namespace ScheduleEditor.TechForm.Electroanalytical
             this.gbParam.Name = "gbParam";
             this.gbParam.TabStop = false;
             resources.ApplyResources(this.s1tbSegCount, "s1tbSegCount");
-            this.s1tbSegCount.Maximum = 0x7fffffff;
+            this.s1tbSegCount.Maximum = int.MaxValue;
             this.s1tbSegCount.Minimum = 1;
             this.s1tbSegCount.Name = "s1tbSegCount";
             this.s1tbSegCount.Value = 3;
@@ -411,7 +411,7 @@ namespace ScheduleEditor.TechForm.Electroanalytical
             this.s1TB_QuietTime.DoubleMin = -1.7976931348623157E+308;
             this.s1TB_QuietTime.DoublePoint = 2;
             this.s1TB_QuietTime.DoubleValue = 0.0;
-            this.s1TB_QuietTime.IntMax = 0x7fffffff;
+            this.s1TB_QuietTime.IntMax = int.MaxValue;
             this.s1TB_QuietTime.IntMin = -2147483648;
             this.s1TB_QuietTime.IntValue = 1;
             this.s1TB_QuietTime.Name = "s1TB_QuietTime";
